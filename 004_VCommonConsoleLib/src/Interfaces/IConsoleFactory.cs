@@ -1,0 +1,10 @@
+namespace VCommonConsoleLib.Interfaces
+{
+    public interface IConsoleFactory
+    {
+        /// <summary>
+        /// Hands out the virtual console this factory provides.
+        /// </summary>
+        ISiConsole GetVirtualConsole { get; }
+    }
+}

@@ -1,0 +1,245 @@
+using System.Windows.Media;
+using VirtualUserControlLib.Common;
+using VirtualExpression.Models;
+using VirtualExpression.Common;
+using nsVirtualApiExpression;
+
+namespace VirtualExpression.TestHarness
+{
+    /// <summary>
+    /// Maps expected colour names to the shared brush objects and console control IDs to switch
+    /// sections.
+    /// </summary>
+    class CVerifyVTHResultData
+    {
+        // Initialize the singleton instance.
+        private static readonly CVerifyVTHResultData m_VerifyVTHResult = new CVerifyVTHResultData();
+
+        /// <summary>
+        /// VerifyColorData  - Verify whether the actual color complies with the test case
+        /// </summary>
+        /// <param name="strExpectedColor">Color in test Case</param>
+        /// <param name="scbActualResult">Actual color of the control</param>
+
+        public bool VerifyColorData(string strExpectedColor, SolidColorBrush scbActualResult)
+        {
+            // Brush does not overload ==, so this matches only when the control holds the same
+            // shared instance from ControlColorProperty. A new brush of equal colour fails.
+            bool bFoundState = false;
+            // Names are matched case-sensitively. An unknown name, or null, returns false.
+            switch (strExpectedColor)
+            {
+                case "GREEN":
+                    {
+                        if (ControlColorProperty.m_scbColor_GREEN == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "BLUE":
+                    {
+                        if (ControlColorProperty.m_scbColor_BLUE == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "ORANGE":
+                    {
+                        if (ControlColorProperty.m_scbColor_ORANGE == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                // PURPLE and MAGENTA are accepted as the same colour.
+                case "PURPLE":
+                case "MAGENTA":
+                    {
+                        if (ControlColorProperty.m_scbColor_PURPLE == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "RED":
+                    {
+                        if (ControlColorProperty.m_scbColor_RED == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+
+                case "WHITE":
+                    {
+                        if (ControlColorProperty.m_scbColor_WHITE == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "YELLOW":
+                    {
+                        if (ControlColorProperty.m_scbColor_YELLOW == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                // OFF and NONE both mean the unlit brush.
+                case "OFF": 
+                case "NONE":
+                    {
+                        if (ControlColorProperty.m_scbColor_OFF == scbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                default:
+                 break;
+            }
+            return bFoundState;
+        }
+        /// <summary>
+        /// VerifyColorData  - Verify whether the actual fader glow complies with the test case
+        /// </summary>
+        /// <param name="strExpectedColor">Color in test Case</param>
+        /// <param name="dbActualResult">Actual fader glow of the control</param>
+        public bool VerifyColorData(string strExpectedColor, DrawingBrush dbActualResult)
+        {
+            // Fader glow uses DrawingBrush instances, and they are also compared by reference, so
+            // only the shared m_dbfad brushes match.
+            bool bFoundState = false;
+            switch (strExpectedColor)
+            {
+                case "GREEN":
+                    {
+                        if (ControlColorProperty.m_dbfad_GREEN == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "BLUE":
+                    {
+                        if (ControlColorProperty.m_dbfad_BLUE == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "OFF":
+                case "NONE":
+                    {
+                        if (ControlColorProperty.m_dbfad_OFF == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "ORANGE":
+                    {
+                        if (ControlColorProperty.m_dbfad_ORANGE == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "PURPLE":
+                case "MAGENTA":
+                    {
+                        if (ControlColorProperty.m_dbfad_PURPLE == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "RED":
+                    {
+                        if (ControlColorProperty.m_dbfad_RED == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+
+                case "WHITE":
+                    {
+                        if (ControlColorProperty.m_dbfad_WHITE == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                case "YELLOW":
+                    {
+                        if (ControlColorProperty.m_dbfad_YELLOW == dbActualResult)
+                            bFoundState = true;
+                        break;
+                    }
+                default:
+                    break;
+            }
+            return bFoundState;
+        }
+ 
+        public EControlSection GetSwitchSection(int nControlID)
+        {
+            // The ranges do not overlap, so the order of the tests does not matter. IDs 219 to
+            // 222, 241 to 244, and anything outside 93 to 245 give the invalid type.
+            EControlSection enumSwitchType = EControlSection.E_CONTROL_INVALID_TYPE;
+                            
+             if ((93 <= nControlID) && 
+                (124 >= nControlID ))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_ON_SWITCH;
+             }
+              else if ((125 <= nControlID) && 
+                (156 >= nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_SEL_SWITCH;
+             }
+             else if ((157 <= nControlID) && 
+                (186 >= nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_SOLO_SWITCH;
+             }
+             else if ((223 <= nControlID) && 
+                (230 >= nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_FAT_SWITCH;
+             }
+             else if ((187 <= nControlID) && 
+                (192 >= nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_LAYER_SWITCH;
+             }
+             else if (238 == nControlID)
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_ALT_SWITCH;
+             }
+              else if ((239 == nControlID) || 
+                (240 == nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_CLEAR_SWITCH;
+             }
+              else if ((193 <= nControlID) && 
+                (197 >= nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_MUTE_SWITCH;
+             }
+             else if ((201  <= nControlID) && 
+                (218 >= nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_FOLLOW_SWITCH;
+             }
+            else if ((198 <= nControlID) && 
+                (200 >= nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_GLOBAL_SWITCH;
+             }
+             else if (((231 <= nControlID) && 
+                (237 >= nControlID)) ||
+                (245 == nControlID))
+             {
+                 enumSwitchType = EControlSection.E_CONTROL_TOUCH_SCREEN_SWITCH;
+             }
+
+            return enumSwitchType;
+        }
+
+
+        public bool CheckControlIsLRMono(int nControlID)
+        {
+            bool bMono = false;
+            // 123 and 124 are the last two IDs of the ON switch range, 93 to 124.
+            if(   (123 == nControlID)
+                ||(124 == nControlID))
+            {
+                bMono = true;
+            }
+
+            return bMono;
+        }
+
+        public static CVerifyVTHResultData Instance
+        {
+            get { return m_VerifyVTHResult; }
+        }
+
+
+    }
+}

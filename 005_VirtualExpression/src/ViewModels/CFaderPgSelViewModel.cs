@@ -1,0 +1,169 @@
+using System;
+using System.Windows;
+using System.Collections.Generic;
+using VirtualUserControlLib.ViewModels;
+using VCommonConsoleLib.Common;
+using VirtualUserControlLib.Common;
+using VirtualExpression.Models;
+using VirtualExpression.Common;
+using VirtualExpression.TestHarness;
+using VirtualExpression.Event_Handlers;
+
+namespace VirtualExpression.ViewModels
+	{
+	/// <summary>
+	/// Fader layer select buttons and their lights: IN A, IN B, BUS, MTX, GEQ LO and GEQ HI.
+	/// </summary>
+	class CFaderPgSelViewModel
+		{
+		// physical controls
+		//Eng: Faders Input A or Input B 
+		Dictionary<EFaderSwitchIndex, CButtonViewModel> m_FaderLayerSwitch;
+
+		//constructor
+		//initializes the controls with their names, event handlers and control id's. 
+		public CFaderPgSelViewModel()
+			{
+			vInitializeFaderLayerSwitch();
+			}
+
+		private void vSetSwitchFontSize()
+			{
+			// The single-line labels use 14 point and the two-line GEQ labels use 10 point.
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderA].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderB].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderBus].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderMatrix].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.GeqLo].SetFontSize = 10.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.GeqHi].SetFontSize = 10.0;
+			}
+
+		//EngI: Instantiates a Button Control used to Select Input Layer A or Layer B
+		private void vInitializeFaderLayerSwitch()
+			{
+			m_FaderLayerSwitch = new Dictionary<EFaderSwitchIndex, CButtonViewModel>();
+			// Control IDs 187 to 192 are the tags that incoming LED updates are matched against
+			// and that presses are sent with.
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderA] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "IN A", 187);
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderB] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "IN B", 188);
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderBus] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "BUS", 189);
+			m_FaderLayerSwitch[EFaderSwitchIndex.FaderMatrix] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "MTX", 190);                      
+			m_FaderLayerSwitch[EFaderSwitchIndex.GeqLo] = new CButtonViewModel(eButtonColor.Amber, eButtonColor.Yellow, "GEQ\nLO", 191);
+			m_FaderLayerSwitch[EFaderSwitchIndex.GeqHi] = new CButtonViewModel(eButtonColor.Amber, eButtonColor.Yellow, "GEQ\nHI", 192);
+
+			// This runs after all six buttons are in the dictionary, because an earlier lookup
+			// would throw KeyNotFoundException.
+			vSetSwitchFontSize();		// function defined in the same file
+			}
+
+		// EngI: Updates the Input A / Input B / Bus / MTX / GEQ Lo Mids / GEQ Hi Mids Layer LEDs.		   
+		public void vUpdateFaderLayerSwitch(int nControlID, int nColorIndex)
+			{
+			try
+				{
+				// This loop assumes FaderA through GeqHi are contiguous in the enum, and each
+				// value in that range needs a dictionary entry.
+				for (int nIndex = (int)EFaderSwitchIndex.FaderA; nIndex <= (int)EFaderSwitchIndex.GeqHi; nIndex++)
+					{
+					EFaderSwitchIndex eFaderSwitchIndex = (EFaderSwitchIndex)nIndex;
+					// Only the first button with a matching tag is updated, and an ID that matches
+					// no button is ignored.
+					if (nControlID == m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag)
+						{
+						m_FaderLayerSwitch[eFaderSwitchIndex].vUpdateElement(nColorIndex);
+						break;
+						}
+					}
+				}
+			catch (Exception ex)
+				{
+				// Errors are reported through the main window and never thrown to the caller.
+				CVirtualConsoleInterface.MainWindow.ReportError.vReportError(ex);
+				}
+			}
+
+		public System.Windows.Media.SolidColorBrush GetFaderLayerSwitchLed(int nControlID)
+			{
+			// The off colour is returned when no button carries the given ID.
+			System.Windows.Media.SolidColorBrush scFaderLayerSwitchLed = ControlColorProperty.m_scbColor_OFF;
+			for (int nIndex = (int)EFaderSwitchIndex.FaderA; nIndex <= (int)EFaderSwitchIndex.GeqHi; nIndex++)
+				{
+				if (nControlID == m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag)
+					{
+					scFaderLayerSwitchLed = m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonBackGround;
+					break;
+					}
+				}
+			return scFaderLayerSwitchLed;
+			}
+
+		//EngI: Captures the state of the layer switch LEDs.
+		public void vCaptureLedStatus(Dictionary<int, string> DictLEDStatus)
+			{
+			CCaptureState cCaptureState = CCaptureState.CaptureStateInstance;
+			for (int nIndex = (int)EFaderSwitchIndex.FaderA; nIndex <= (int)EFaderSwitchIndex.GeqHi; nIndex++)
+				{
+				// Each LED state is stored under its button tag as a colour string.
+				cCaptureState.vCaptureState(DictLEDStatus, m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag,
+									 StringColorData.GetColorString(m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonBackGround));
+				}
+			}
+
+		//EngI: Event handler getter, actions on pressing a button/ encoder turning a knob is handled here.
+		public CCommonEventHandlers Handle { get { return CCommonEventHandlers.CtrlEventHandler; } }
+
+		//EngI: get func of button that represents Input A Led.
+		public CButtonViewModel FadersInAButton
+			{
+			get
+				{
+				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderA];
+				}
+			}
+
+		//EngI: get func of button that represents Input B Led.
+		public CButtonViewModel FadersInBButton
+			{
+			get
+				{
+				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderB];
+				}
+			}
+
+		//EngI: get func of button that represents Bus Led.
+		public CButtonViewModel FadersBusButton
+			{
+			get
+				{
+				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderBus];
+				}
+			}
+
+		//EngI: get func of button that represents Matrix Led.
+		public CButtonViewModel FadersMtxButton
+			{
+			get
+				{
+				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderMatrix];
+				}
+			}
+
+		//EngI: get func of button that represents GEQ Mids -40 to 0 dB.
+		public CButtonViewModel FadersGeqLoButton
+			{
+			get
+				{
+				return m_FaderLayerSwitch[EFaderSwitchIndex.GeqLo];
+				}
+			}
+
+		//EngI: get func of button that represents GEQ Mids 0 to 40 dB.
+		public CButtonViewModel FadersGeqHiButton
+			{
+			get
+				{
+				return m_FaderLayerSwitch[EFaderSwitchIndex.GeqHi];
+				}
+			}
+		}
+	}

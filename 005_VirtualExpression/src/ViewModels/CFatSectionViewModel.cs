@@ -1,0 +1,588 @@
+using VCommonConsoleLib.Common;
+using VirtualExpression.Common;
+using VirtualExpression.Event_Handlers;
+using VirtualExpression.Models;
+using VirtualExpression.TestHarness;
+using VirtualUserControlLib.Common;
+using VirtualUserControlLib.ViewModels;
+
+using System;
+using System.Collections.Generic;
+using System.Windows.Media;
+
+namespace VirtualExpression.ViewModels
+{
+    /// <summary>
+    /// This holds the fat channel section's 25 rotary encoders and 8 lit switches, each keyed by an
+    /// enum value. Incoming control messages and state queries find them by tag, not by key.
+    /// </summary>
+    class CFatSectionViewModel
+    {
+        private Dictionary<EFatSectEncoder, CRotaryEncoderViewModel> m_RotaryEncoder;
+        private Dictionary<EFatSectSwitchIndex, CButtonViewModel> m_FatChannelSwitch;
+        private CCaptureState m_cCaptureState;
+        #region Constructor
+
+        public CFatSectionViewModel()
+        {
+            // Both dictionaries are filled before any other member can run. The properties and
+            // loops index them without checking for missing keys.
+            vInitializeEncoder();
+            vInitializeSwitches();
+            // This is the shared CaptureStateInstance, not an object owned by this section.
+            m_cCaptureState = CCaptureState.CaptureStateInstance;
+        }
+        #endregion
+
+        #region Initialize Methods
+        private void vInitializeEncoder()
+        {
+            m_RotaryEncoder = new Dictionary<EFatSectEncoder, CRotaryEncoderViewModel>();
+
+            // Encoders are found later only by matching EncoderTag against a control ID, with the
+            // first match taken. Keep each encoder's tag distinct when adding or renumbering
+            // entries, and add every EFatSectEncoder value, or the tag loops throw.
+            m_RotaryEncoder[EFatSectEncoder.INGain] = new CRotaryEncoderViewModel(30);
+            m_RotaryEncoder[EFatSectEncoder.INHPF] = new CRotaryEncoderViewModel(31);
+            m_RotaryEncoder[EFatSectEncoder.GateAttack] = new CRotaryEncoderViewModel(32);
+            m_RotaryEncoder[EFatSectEncoder.GateRelease] = new CRotaryEncoderViewModel(33);
+            m_RotaryEncoder[EFatSectEncoder.GateDepth] = new CRotaryEncoderViewModel(34);
+            m_RotaryEncoder[EFatSectEncoder.GateThreshold] = new CRotaryEncoderViewModel(35);
+            m_RotaryEncoder[EFatSectEncoder.GateSCLowPass] = new CRotaryEncoderViewModel(36);
+            m_RotaryEncoder[EFatSectEncoder.GateSCHighPass] = new CRotaryEncoderViewModel(37);
+            m_RotaryEncoder[EFatSectEncoder.CompAttack] = new CRotaryEncoderViewModel(38);
+            m_RotaryEncoder[EFatSectEncoder.CompRelease] = new CRotaryEncoderViewModel(39);
+            m_RotaryEncoder[EFatSectEncoder.CompGain] = new CRotaryEncoderViewModel(40);
+            m_RotaryEncoder[EFatSectEncoder.CompThresh] = new CRotaryEncoderViewModel(41);
+            m_RotaryEncoder[EFatSectEncoder.CompRatio] = new CRotaryEncoderViewModel(42);
+            m_RotaryEncoder[EFatSectEncoder.EqHFG] = new CRotaryEncoderViewModel(43);
+            m_RotaryEncoder[EFatSectEncoder.EqHFF] = new CRotaryEncoderViewModel(44);
+            m_RotaryEncoder[EFatSectEncoder.EqHMG] = new CRotaryEncoderViewModel(45);
+            m_RotaryEncoder[EFatSectEncoder.EqHMF] = new CRotaryEncoderViewModel(46);
+            m_RotaryEncoder[EFatSectEncoder.EqHMQ] = new CRotaryEncoderViewModel(47);
+            m_RotaryEncoder[EFatSectEncoder.EqLMG] = new CRotaryEncoderViewModel(48);
+            m_RotaryEncoder[EFatSectEncoder.EqLMF] = new CRotaryEncoderViewModel(49);
+            m_RotaryEncoder[EFatSectEncoder.EqLMQ] = new CRotaryEncoderViewModel(50);
+            m_RotaryEncoder[EFatSectEncoder.EqLG] = new CRotaryEncoderViewModel(51);
+            m_RotaryEncoder[EFatSectEncoder.EqLF] = new CRotaryEncoderViewModel(52);
+            m_RotaryEncoder[EFatSectEncoder.OutDelay] = new CRotaryEncoderViewModel(53);
+            m_RotaryEncoder[EFatSectEncoder.OutPan] = new CRotaryEncoderViewModel(54);
+        }
+
+        private void vInitializeSwitches()
+        {
+            m_FatChannelSwitch = new Dictionary<EFatSectSwitchIndex, CButtonViewModel>();
+
+            // Switches are found later only by ButtonTag, with the first match taken, so each
+            // switch's tag must stay distinct. Every EFatSectSwitchIndex value up to OutMono needs
+            // an entry here.
+            m_FatChannelSwitch[EFatSectSwitchIndex.FAT48V] = new CButtonViewModel(eButtonColor.eGreen,
+                                                                                  eButtonColor.eBlack,
+                                                                                  "48V",
+                                                                                  223);
+
+            m_FatChannelSwitch[EFatSectSwitchIndex.FatPhase] = new CButtonViewModel(eButtonColor.eRed,
+                                                                                     eButtonColor.eBlack,
+                                                                                     "Ø",
+                                                                                     224);
+
+            m_FatChannelSwitch[EFatSectSwitchIndex.INHPF] = new CButtonViewModel(eButtonColor.eBlue,
+                                                                                  eButtonColor.eBlack,
+                                                                                  "HPF",
+                                                                                  225);
+            m_FatChannelSwitch[EFatSectSwitchIndex.Gate] = new CButtonViewModel(eButtonColor.eOrange,
+                                                                                  eButtonColor.eBlack,
+                                                                                  "GATE",
+                                                                                  226);
+            m_FatChannelSwitch[EFatSectSwitchIndex.Comp] = new CButtonViewModel(eButtonColor.eOrange,
+                                                                                  eButtonColor.eBlack,
+                                                                                  "COMP",
+                                                                                  227);
+
+            m_FatChannelSwitch[EFatSectSwitchIndex.Equalizer] = new CButtonViewModel(eButtonColor.eGreen,
+                                                                                      eButtonColor.eBlack,
+                                                                                      "EQ",
+                                                                                      228);
+
+            m_FatChannelSwitch[EFatSectSwitchIndex.OutLR] = new CButtonViewModel(eButtonColor.eRed,
+                                                                                  eButtonColor.eBlack,
+                                                                                  "LR",
+                                                                                  229);
+
+            m_FatChannelSwitch[EFatSectSwitchIndex.OutMono] = new CButtonViewModel(eButtonColor.eRed,
+                                                                                eButtonColor.eBlack,
+                                                                                "MONO",
+                                                                                230);
+
+            // This must run after every switch above is added, because it indexes each key
+            // directly and would throw on one not yet present.
+            vSetSwitchFontSize();
+        }
+
+        private void vSetSwitchFontSize()
+        {
+            // Sizes are set per key, so a switch added later keeps whatever size CButtonViewModel
+            // gives it unless a line is added here.
+            m_FatChannelSwitch[EFatSectSwitchIndex.FAT48V].SetFontSize = 16;
+            m_FatChannelSwitch[EFatSectSwitchIndex.FatPhase].SetFontSize = 16;
+            m_FatChannelSwitch[EFatSectSwitchIndex.INHPF].SetFontSize = 14;
+            m_FatChannelSwitch[EFatSectSwitchIndex.Gate].SetFontSize = 13;
+            m_FatChannelSwitch[EFatSectSwitchIndex.Comp].SetFontSize = 13;
+            m_FatChannelSwitch[EFatSectSwitchIndex.Equalizer].SetFontSize = 14;
+            m_FatChannelSwitch[EFatSectSwitchIndex.OutLR].SetFontSize = 16;
+            m_FatChannelSwitch[EFatSectSwitchIndex.OutMono].SetFontSize = 14;
+
+        }
+        #endregion
+
+        #region Functionalities
+
+        public void vUpdateSwitchControls(int nControlID, int nColorIndex)
+        {
+            try
+            {
+
+                // The loop casts 0..OutMono to EFatSectSwitchIndex, so the enum must be contiguous
+                // from 0 with OutMono last, and every value must be added in vInitializeSwitches.
+                // A missing key throws KeyNotFoundException, which the catch below reports instead
+                // of passing it to the caller.
+                for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.OutMono; nLoop++)
+                {
+                    EFatSectSwitchIndex eSwitchIndex = (EFatSectSwitchIndex)nLoop;
+
+                    // Tags are scanned in enum order and the first match wins, so each ButtonTag
+                    // must be distinct. An ID that belongs to no switch changes nothing and
+                    // reports nothing.
+                    if (nControlID == m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonTag)
+                    {
+                        m_FatChannelSwitch[eSwitchIndex].vUpdateElement(nColorIndex);
+                        break;
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                CVirtualConsoleInterface.MainWindow.ReportError.vReportError(ex);
+
+            }
+        }
+
+        public void vUpdateEncoder(int nControlID, int nData)
+        {
+            try
+            {
+                // The same contiguity rule applies here over EFatSectEncoder up to OutPan. The
+                // first encoder whose tag matches takes the data, and an unmatched ID is ignored.
+                for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.OutPan; nLoop++)
+                {
+                    if (nControlID == m_RotaryEncoder[(EFatSectEncoder)nLoop].EncoderTag)
+                    {
+                        m_RotaryEncoder[(EFatSectEncoder)nLoop].vSetEncoderData(nData);
+                        break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                CVirtualConsoleInterface.MainWindow.ReportError.vReportError(ex);
+            }
+        }
+
+        public Boolean GetEncoderSegment(int nControlID, int nEncoderSegment)
+        {
+            bool bEncoderSegment = false;
+            // This casts 0..OutPan to EFatSectEncoder, so the enum must run from 0 with no gaps
+            // and every value must be added in vInitializeEncoder. Otherwise the lookup throws. An
+            // unknown control ID leaves the result false.
+            for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.OutPan; nLoop++)
+            {
+                if (nControlID == m_RotaryEncoder[(EFatSectEncoder)nLoop].EncoderTag)
+                {
+                    // nEncoderSegment is 1-based, so segment 1 reads RotaryLED[0]. A segment
+                    // counts as lit when its fill differs from the encoder's default fill. Zero or
+                    // a number past the LED count throws here, and this method has no catch.
+                    bEncoderSegment = (m_RotaryEncoder[(EFatSectEncoder)nLoop].DefaultLEDFill == m_RotaryEncoder[(EFatSectEncoder)nLoop].RotaryLED[nEncoderSegment - 1].LEDFillColor ? false : true);
+                    break;
+                }
+            }
+
+            return bEncoderSegment;
+        }
+
+
+        public SolidColorBrush GetFatSwitchLed(int nControlID)
+        {
+
+            // An ID matching no switch yields the OFF brush, so a caller cannot tell an unknown ID
+            // from an unlit switch.
+            SolidColorBrush scButtonBackgroundColor = ControlColorProperty.m_scbColor_OFF;
+            // Unlike vUpdateSwitchControls, this loop has no catch, so a gap in the enum throws to
+            // the caller.
+            for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.OutMono; nLoop++)
+            {
+                if (nControlID == m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonTag)
+                {
+                    scButtonBackgroundColor = m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonBackGround;
+                    break;
+                }
+            }
+            return scButtonBackgroundColor;
+        }
+
+        public void vCaptureLedStatus(Dictionary<int, string> DictLEDStatus)
+        {
+            // This writes one entry per switch, keyed by ButtonTag, holding the current background
+            // brush as a colour string. It walks the same contiguous enum range as the lookups and
+            // has no catch.
+            for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.OutMono; nLoop++)
+            {
+                m_cCaptureState.vCaptureState(DictLEDStatus, 
+                                              m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonTag,
+                                              StringColorData.GetColorString(m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonBackGround)
+                                              );
+            }
+        }
+
+
+        public void vCaptureEncoderSegmentStatus(Dictionary<int, int[]> DictEncoderSegmentStatus)
+        {
+            // This writes one entry per encoder, keyed by EncoderTag. It passes the default fill
+            // together with the LED array, the same pair GetEncoderSegment compares to decide
+            // whether a segment is lit.
+            for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.OutPan; nLoop++)
+            {
+                m_cCaptureState.vCaptureState(DictEncoderSegmentStatus,
+                                              m_RotaryEncoder[(EFatSectEncoder)nLoop].EncoderTag,
+                                              m_RotaryEncoder[(EFatSectEncoder)nLoop].DefaultLEDFill,
+                                               m_RotaryEncoder[(EFatSectEncoder)nLoop].RotaryLED
+                                              );
+            }
+        }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// This returns the shared CtrlEventHandler on every call, not an instance per section.
+        /// </summary>
+        public CCommonEventHandlers Handle
+        {
+            get
+            {
+                return CCommonEventHandlers.CtrlEventHandler;
+            }
+        }
+        /// <summary>
+        /// The switch and encoder properties return the same instances held in the dictionaries, so
+        /// updates made by tag show through them.
+        /// </summary>
+        public CButtonViewModel FAT48VSwitch
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.FAT48V];
+            }
+        }
+
+
+        public CButtonViewModel FATPhaseSwitch
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.FatPhase];
+            }
+        }
+
+
+        public CButtonViewModel INHPFSwitch
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.INHPF];
+            }
+        }
+
+        public CRotaryEncoderViewModel INGainEncoder
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.INGain];
+            }
+        }
+
+        public CRotaryEncoderViewModel INHPFEncoder
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.INHPF];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel GateAttack
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.GateAttack];
+            }
+        }
+
+        public CRotaryEncoderViewModel GateRelease
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.GateRelease];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel GateDepth
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.GateDepth];
+            }
+        }
+
+        public CRotaryEncoderViewModel GateThreshHold
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.GateThreshold];
+            }
+        }
+
+        public CRotaryEncoderViewModel GateScLowPassFilter
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.GateSCLowPass];
+            }
+        }
+
+        public CRotaryEncoderViewModel GateScHighPassFilter
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.GateSCHighPass];
+            }
+        }
+
+        public CButtonViewModel GATE
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.Gate];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel CompAttack
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.CompAttack];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel CompRelease
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.CompRelease];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel CompGain
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.CompGain];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel CompThreshold
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.CompThresh];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel CompRatio
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.CompRatio];
+            }
+        }
+
+
+        public CButtonViewModel COMP
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.Comp];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQHFGain
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqHFG];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQHiMidGain
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqHMG];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQLoMidGain
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqLMG];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQLFGain
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqLG];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQHFFreq
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqHFF];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQHiMidFreq
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqHMF];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQLoMidFreq
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqLMF];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQLFFreq
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqLF];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQHiMidQ
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqHMQ];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel EQLoMidQ
+        {
+
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.EqLMQ];
+            }
+        }
+
+
+        public CButtonViewModel Equalizer
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.Equalizer];
+            }
+        }
+
+        public CRotaryEncoderViewModel OutDelay
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.OutDelay];
+            }
+        }
+
+
+        public CRotaryEncoderViewModel OutPAN
+        {
+            get
+            {
+                return m_RotaryEncoder[EFatSectEncoder.OutPan];
+            }
+        }
+
+
+        public CButtonViewModel OutLR
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.OutLR];
+            }
+        }
+
+
+        public CButtonViewModel OutMONO
+        {
+
+            get
+            {
+                return m_FatChannelSwitch[EFatSectSwitchIndex.OutMono];
+            }
+        }
+
+        #endregion
+    }
+}
