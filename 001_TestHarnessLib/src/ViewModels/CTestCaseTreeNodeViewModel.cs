@@ -56,7 +56,7 @@ namespace TestHarnessLib.ViewModels
 				m_cTestNodeData.ToTest = value ;
 				// Ticking sets the status to to-test and unticking sets it to ignored, discarding
 				// any pass or fail. NodeTestStatus raises no notification.
-				NodeTestStatus = ( m_cTestNodeData.ToTest == true ? ETestCaseStatus.E_TEST_CASE_TO_TEST : ETestCaseStatus.E_TEST_CASE_IGNORED ) ;
+				NodeTestStatus = ( m_cTestNodeData.ToTest == true ? ETestCaseStatus.E_TEST_CASE_TO_TEST : ETestCaseStatus.E_TEST_CASE_NOT_TO_TEST ) ;
 				OnPropertyChanged ( "IsNodeChecked" ) ;
 			}
 		}
@@ -220,8 +220,9 @@ namespace TestHarnessLib.ViewModels
 		}
 
 		/// <summary>
-		/// Splits on spaces and keeps quoted text whole: Send "hello world" now gives Send, hello
-		/// world, now. A line with no space gives one word, and null or empty gives an empty list.
+		/// Splits on spaces and tabs and keeps quoted text whole: Send "hello world" now gives Send,
+		/// hello world, now. A line with no space or tab gives one word, and null or empty gives an
+		/// empty list.
 		/// </summary>
 		private static List<string> Split ( string str )
 		{
@@ -229,7 +230,7 @@ namespace TestHarnessLib.ViewModels
 			if ( null != str && 0 < str.Length )
 			{
 				string strLeft = str ;
-				int nIndex = strLeft.Trim ().IndexOf ( " " ) ;
+				int nIndex = strLeft.Trim ().IndexOfAny ( new Char [] { ' ', '\t' } ) ;
 				if ( -1 == nIndex )
 				{
 					outList.Add ( str ) ;
@@ -265,7 +266,7 @@ namespace TestHarnessLib.ViewModels
 						outList.Add ( strRight.Trim ( new Char [] { '"' } ) ) ;
 
 						nLen = strLeft.Length ;
-						nIndex = strLeft.IndexOf ( " " ) ;
+						nIndex = strLeft.IndexOfAny ( new Char [] { ' ', '\t' } ) ;
 						if ( -1 == nIndex )
 						{
 							string strBlank = strLeft.Trim ( new Char [] { '"', ' ' } ) ;
@@ -394,7 +395,7 @@ namespace TestHarnessLib.ViewModels
 			// again.
 			TestCasePassed = null ;
 
-			NodeTestStatus = ( true == IsNodeChecked ) ? ETestCaseStatus.E_TEST_CASE_TO_TEST : ETestCaseStatus.E_TEST_CASE_IGNORED ;
+			NodeTestStatus = ( true == IsNodeChecked ) ? ETestCaseStatus.E_TEST_CASE_TO_TEST : ETestCaseStatus.E_TEST_CASE_NOT_TO_TEST ;
 			TestBtnBackColor = CommonData.GetStatusColor ( NodeTestStatus ) ;
 
 			foreach ( CTestCaseTreeNodeViewModel testCaseNode in TestBranch )

@@ -53,7 +53,7 @@ namespace TestHarnessLib.ViewModels
 
 					foreach ( XmlNode childNode in xmlNode.ChildNodes )
 					{
-						if ( false == StopLoadingTree )
+						if ( false == StopLoadingTree && XmlNodeType.Element == childNode.NodeType )
 						{
 							CTestCaseTreeNodeViewModel childTestNode = TestNode.AddChild () ;
 							vPopulateTreeView ( childNode, ref childTestNode ) ;
@@ -63,9 +63,11 @@ namespace TestHarnessLib.ViewModels
 			}
 			else
 			{
+				// Only elements become nodes, so a declaration or comment before the root element
+				// leaves the root at TestTreeNode [0].
 				foreach ( XmlNode childNode in xmlNode.ChildNodes )
 				{
-					if ( false == StopLoadingTree )
+					if ( false == StopLoadingTree && XmlNodeType.Element == childNode.NodeType )
 					{
 						CTestCaseTreeNodeViewModel childTestNode = TestNode.AddChild () ;
 						vPopulateTreeView ( childNode, ref childTestNode ) ;
