@@ -124,5 +124,15 @@ namespace TestHarnessLib.ViewModels
             // This relies on OnViewAttached having stored the window.
             this.m_wndTestHarness.Hide();
         }
+
+        /// <summary>
+        /// To Handle Close menu on Teststatus window and hide it, as on closing
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="eventArgs"></param>
+        public void vOnCloseEvent(object sender, RoutedEventArgs eventArgs)
+        {
+            this.m_wndTestHarness.Hide();
+        }
     }
 }
