@@ -162,7 +162,7 @@ namespace IOModuleLib.Common
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_OUT].CardWidth = 1;
             // Only ID_ANALOG_LINE_OUT and ID_ANALOG_LINE_IN set StageBoxType. Every other entry
             // keeps default(EStageBoxType).
-            dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_OUT].StageBoxType = EStageBoxType.eCompactStageBox;
+            dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_OUT].StageBoxType = EStageBoxType.EPellenorCompact;
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_OUT].CardName = StageBoxCardTypeName_01_ANALOG_LINE_OUT;
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_OUT].PartNumber = "RS2424SP (1.949.420)";
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_OUT].CardNotes = "Compact Stage Box slots A&B, C&D, I&J only";
@@ -171,7 +171,7 @@ namespace IOModuleLib.Common
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].InputChannels = 8;
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].OutputChannels = 0;
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].CardWidth = 1;
-            dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].StageBoxType = EStageBoxType.eCompactStageBox;
+            dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].StageBoxType = EStageBoxType.EPellenorCompact;
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].CardName = StageBoxCardTypeName_02_ANALOG_LINE_IN;
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].PartNumber = "RS2425SP (1.949.421)";
             dictstageBoxCardInfo[nsTxlaD21.EStageRackCardID.ID_ANALOG_LINE_IN].CardNotes = "Compact Stage Box slots A&B, C&D, I&J only";

@@ -75,6 +75,9 @@ namespace IOModuleLib.ViewModels
             // instance.
             vInitializeCardDescription();
             vInitializeDefaultPolyVisibility();
+            // The view was bound before the title, slots, ranges and lines existed, so every
+            // binding reads them again now.
+            Refresh();
         }
 
         /**************************************************************************/

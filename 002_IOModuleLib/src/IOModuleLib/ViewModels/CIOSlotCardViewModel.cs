@@ -1,5 +1,4 @@
 using IOModuleLib.Events;
-using IOModuleLib.Models;
 using nsIOModuleDatabase;
 using System;
 using System.Collections.Generic;
@@ -137,12 +136,12 @@ namespace IOModuleLib.ViewModels
 
         private void vOnEMMACardDescUpdate(object sender, CTextChangedEventArgs textArgs)
         {
-            vRaiseCardInfoChangeRequest((int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_DESCRIPTOR_ENUM, textArgs.Text);
+            vRaiseCardInfoChangeRequest((int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_DESCRIPTION, textArgs.Text);
         }
 
         private void vOnEMMACardNameUpdate(object sender, CTextChangedEventArgs textArgs)
         {
-            vRaiseCardInfoChangeRequest((int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_NAME_ENUM, textArgs.Text);
+            vRaiseCardInfoChangeRequest((int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_SHORT_NAME, textArgs.Text);
         }
 
         /// <summary>
@@ -205,7 +204,7 @@ namespace IOModuleLib.ViewModels
         {
             if (RaiseRequestExpansionCardSelectionChange != null)
             {
-                RaiseRequestExpansionCardSelectionChange(this, new CIOCardEventArgs(nSlotIndex, (int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_SELECTED_IN_DEVICE_RACK_ENUM, (UInt16)nSlotIndex, 0));
+                RaiseRequestExpansionCardSelectionChange(this, new CIOCardEventArgs(nSlotIndex, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_SET_CURRENT, (UInt16)nSlotIndex, 0));
             }
         }
 
@@ -317,9 +316,9 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vRequestAddCard(EEmmaExpansionCardType eCardType)
         {
-            RaiseRequestAddCard(this, new CIOCardEventArgs(m_nSlotIndex, CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, (int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_CARD_TYPE_ENUM, (int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_COMMAND_ENUM, 2, (UInt16)eCardType));
-            vRequestChangeCardInfo((int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_NAME_ENUM, string.Empty);
-            vRequestChangeCardInfo((int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_DESCRIPTOR_ENUM, string.Empty);
+            RaiseRequestAddCard(this, new CIOCardEventArgs(m_nSlotIndex, CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_MODULE_TYPE, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_EXPANSION_CARD_TYPE, 2, (UInt16)eCardType));
+            vRequestChangeCardInfo((int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_SHORT_NAME, string.Empty);
+            vRequestChangeCardInfo((int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_DESCRIPTION, string.Empty);
         }
 
         /// <summary>
@@ -328,7 +327,7 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vRequestRemoveCard()
         {
-            RaiseRequestRemoveCard(this, new CIOCardEventArgs(m_nSlotIndex, (int)VirtualPhysDevStateVariables.SV_DMHX_FIRST_STAGERACK_COMMAND_ENUM, 1, 0));
+            RaiseRequestRemoveCard(this, new CIOCardEventArgs(m_nSlotIndex, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_EXPANSION_CARD_TYPE, 1, 0));
             vEmmaCardTypeChanged(EEmmaExpansionCardType.E_NO_EXPANSION_CARD);
             vUpdateSelection();
         }
@@ -734,12 +733,12 @@ namespace IOModuleLib.ViewModels
             else if (m_nSlotIndex == 1)
             {
                 InputRange[0].RangeText = "65 - 72";
-                InputRange[1].RangeText = "73 - 81";
-                InputRange[2].RangeText = "82 - 96";
+                InputRange[1].RangeText = "73 - 80";
+                InputRange[2].RangeText = "81 - 96";
                 InputRange[3].RangeText = "97 - 128";
                 OutputRange[0].RangeText = "65 - 72";
-                OutputRange[1].RangeText = "73 - 81";
-                OutputRange[2].RangeText = "82 - 96";
+                OutputRange[1].RangeText = "73 - 80";
+                OutputRange[2].RangeText = "81 - 96";
                 OutputRange[3].RangeText = "97 - 128";
             }
 
@@ -920,18 +919,16 @@ namespace IOModuleLib.ViewModels
         }
 
         /// <summary>
-        /// The list is cleared before rebuilding so items do not pile up each time the menu opens.
-        /// The items are rebuilt to pick up the current installed state.
+        /// A new list is built each time so items do not pile up and the bound menu takes up the
+        /// rebuilt items. The items are rebuilt to pick up the current installed state.
         /// </summary>
         public void vOnContextMenuOpened(object sender)
         {
             ContextPlacementTarget = (UIElement)sender;
 
-            if (CardMenuItem.Count != 0)
-            {
-                CardMenuItem.Clear();
-            }
+            CardMenuItem = new List<MenuItem>();
             vSetContextMenuItem(sender);
+            OnPropertyChanged("CardMenuItem");
         }
 
         #endregion
@@ -1072,7 +1069,7 @@ namespace IOModuleLib.ViewModels
         }
 
         /// <summary>
-        /// A plain list, not observable, so it is rebuilt whenever the menu opens.
+        /// A plain list, not observable, so a new one is built whenever the menu opens.
         /// </summary>
         public List<MenuItem> CardMenuItem
         {
@@ -1122,10 +1119,10 @@ namespace IOModuleLib.ViewModels
 
         public double[] OutputPolyLineOpacity
         {
-            get { return m_nRangeInputOpacity; }
+            get { return m_nRangeOutputOpacity; }
             private set
             {
-                m_nRangeInputOpacity = value;
+                m_nRangeOutputOpacity = value;
             }
         }
 

@@ -430,8 +430,8 @@ namespace IOModuleLib.ViewModels {
 
         /// <summary>
         /// Builds a multi-line tooltip headed "Name (0x1A)" for card type 26. Part number, channel
-        /// counts and notes are added only when present or above zero. This also sets CardToolTip
-        /// on every call, including each call made while building the menu.
+        /// counts and notes are added only when present or above zero. It also becomes CardToolTip
+        /// when the card is the one installed in this slot.
         /// </summary>
         public string StageBoxCardInfoAsTooltip(EStageRackCardID eStageBoxCardType) {
             var strCardLabelID =
@@ -456,7 +456,10 @@ namespace IOModuleLib.ViewModels {
                 strCardLabelID = $"{strCardLabelID}\n{CIOStageBoxViewModel.StageBoxCardSlotInfo[eStageBoxCardType].CardNotes}";
             }
 
-            CardToolTip = strCardLabelID;
+            // Menu entries for other cards leave the installed card's tooltip alone.
+            if (eStageBoxCardType == IOStageBoxCardSlot.CardType) {
+                CardToolTip = strCardLabelID;
+            }
 
             return strCardLabelID;
         }
@@ -466,17 +469,17 @@ namespace IOModuleLib.ViewModels {
             var isInputs    = (bool)listView.Tag;  // Is this an Inputs list or an Outputs list?
             var selectIndex = listView.SelectedIndex;
 
-            var tempItem      = listView.Items[selectIndex];
-            var lbi           = (ListBoxItem)tempItem;
-            var eNumChannels = (EEnabledChannels)lbi.Tag;
-
-            // The full-count entry is turned into ChEnabled_All before it is sent, so a card set
-            // to its maximum is stored as All rather than as a number.
-            vSetUserSelectedChannel(ref eNumChannels);
-
             //Check the selection is within the EEnabledChannels range
-            if (selectIndex < Enum.GetNames(typeof(EEnabledChannels)).Length)
+            if (0 <= selectIndex && selectIndex < Enum.GetNames(typeof(EEnabledChannels)).Length)
             {
+                var tempItem      = listView.Items[selectIndex];
+                var lbi           = (ListBoxItem)tempItem;
+                var eNumChannels = (EEnabledChannels)lbi.Tag;
+
+                // The full-count entry is turned into ChEnabled_All before it is sent, so a card set
+                // to its maximum is stored as All rather than as a number.
+                vSetUserSelectedChannel(ref eNumChannels);
+
                 var eInputChannels  = EEnabledChannels.ChEnabled_None;
                 var eOutputChannels = EEnabledChannels.ChEnabled_None;
 
@@ -589,10 +592,9 @@ namespace IOModuleLib.ViewModels {
             // The sender must be a UIElement, or this cast throws.
             ContextPlacementTarget = (UIElement)sender;
 
-            // The menu is rebuilt on every open. Clearing first keeps items from piling up.
-            if (StageBoxMenu.Count != 0) {
-                StageBoxMenu.Clear();
-            }
+            // The menu is rebuilt on every open into a new list, which keeps items from piling up
+            // and lets the bound menu take up the rebuilt items.
+            StageBoxMenu = new List<MenuItem>();
             vSetupStageBoxSlotContextMenuItem();
         }
 

@@ -355,9 +355,6 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vValidateStageBoxCardRange(int nStageBoxCardPosition)
         {
-            // boolean to check whether input or output channels are enabled on cards
-            bool bValidInputs = false;
-            bool bValidOutputs = false;
             int nInputLeadingZero = 0;
             int nInputOffset = 0;
             int nInputChannelsCount = 0;
@@ -370,6 +367,9 @@ namespace IOModuleLib.ViewModels
             {
                 if (StageBoxSlot[nCardPosition].IsInstalled)
                 {
+                    // boolean to check whether input or output channels are enabled on this card
+                    bool bValidInputs = false;
+                    bool bValidOutputs = false;
                     //Input Range calculation
                     CStageBoxCardInfo cardInfo = StageBoxCardSlotInfo[StageBoxSlot[nCardPosition].IOStageBoxCardSlot.CardType];
                     int nEnabledInputChannels = CIOStageBoxSlotViewModel.ConvertEnabledChannelsToNumber(StageBoxSlot[nCardPosition].IOStageBoxCardSlot.EnabledInputChannels, cardInfo.InputChannels);
@@ -442,7 +442,7 @@ namespace IOModuleLib.ViewModels
                             bValidOutputs = true;
                         }
                     }
-                    vUpdateStageBoxSlotTextBackGroundProperty(bValidInputs, bValidOutputs, nStageBoxCardPosition, StageBoxSlot[nStageBoxCardPosition].IOStageBoxCardSlot.CardWidth);
+                    vUpdateStageBoxSlotTextBackGroundProperty(bValidInputs, bValidOutputs, nCardPosition, StageBoxSlot[nCardPosition].IOStageBoxCardSlot.CardWidth);
                 }
             }
         }
@@ -592,7 +592,7 @@ namespace IOModuleLib.ViewModels
         /// <param name="textArgs">TextChangedEvent args as a result of text changed by user</param>
         private void vOnStageBoxShortNameUpdate(object sender, CTextChangedEventArgs textArgs)
         {
-            vRequestChangeCardInfo((int)nsTxlaD21.EFWParameterIndex.STAGE_RACK_CARD_NAME, textArgs.Text);
+            vRequestChangeCardInfo((int)VirtualSix.VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_SHORT_NAME, textArgs.Text);
         }
 
         /// <summary>
@@ -602,7 +602,7 @@ namespace IOModuleLib.ViewModels
         /// <param name="textArgs">TextChangedEvent args as a result of text changed by user</param>
         private void vOnStageBoxCardDescUpdate(object sender, CTextChangedEventArgs textArgs)
         {
-            vRequestChangeCardInfo((int)nsTxlaD21.EFWParameterIndex.STAGE_RACK_CARD_DESC, textArgs.Text);
+            vRequestChangeCardInfo((int)VirtualSix.VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_DESCRIPTION, textArgs.Text);
         }
         /// <summary>
         /// Event Handler for external browser launching for help on Stage box card ordering
