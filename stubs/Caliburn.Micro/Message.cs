@@ -86,16 +86,21 @@ namespace Caliburn.Micro
 
         /// <summary>
         /// Calls the method of the element's DataContext that has the name and argument count.
+        /// An event that comes before the element has a DataContext has no target and is dropped.
         /// </summary>
         private static void vInvoke(FrameworkElement element, string strMethod, string[] arrArguments, object sender, object eventArgs)
         {
             object target = element.DataContext;
-            MethodInfo method = target == null ? null : target.GetType().GetMethods()
+            if (target == null)
+            {
+                return;
+            }
+            MethodInfo method = target.GetType().GetMethods()
                 .FirstOrDefault(m => m.Name == strMethod && m.GetParameters().Length == arrArguments.Length);
             if (method == null)
             {
-                throw new MissingMethodException("Message.Attach: no method " + strMethod + " with " + arrArguments.Length
-                    + " arguments on " + (target == null ? "a null DataContext" : target.GetType().FullName));
+                throw new MissingMethodException("Message.Attach: no method " + strMethod + " with "
+                    + arrArguments.Length + " arguments on " + target.GetType().FullName);
             }
 
             ParameterInfo[] arrParameters = method.GetParameters();
