@@ -192,4 +192,61 @@ namespace VirtualExpression.Common
 			}
 		}
 	}
+
+	/// <summary>
+	/// The three console models, by layer fader count 14, 22 and 30. The int value goes to the
+	/// native CreateVirtualConsoleInstance, and the test harness matches the name after
+	/// "E_CONSOLE_TYPE_SI_".
+	/// </summary>
+	public enum EConsoleType
+	{
+		E_CONSOLE_TYPE_SI_EXPRESSION_1 = 0,
+		E_CONSOLE_TYPE_SI_EXPRESSION_2,
+		E_CONSOLE_TYPE_SI_EXPRESSION_3
+	}
+
+	/// <summary>
+	/// The files EventLogger reads a version from.
+	/// </summary>
+	public enum EComponent
+	{
+		VirtualSi,
+		ExpressionDLL
+	}
+
+	/// <summary>
+	/// Hardware IDs of the touch screen and navigation controls. The switches share the control IDs
+	/// of the surface buttons they stand for, so the LED responses mapped by CExpressionInterop find
+	/// them by tag.
+	/// </summary>
+	public enum ePortID
+	{
+		TOUCH_NAV = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_DISPLAY,
+		TOUCH_MENU = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_DISPLAY_MENU,
+		TOUCH_APPLY = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_DISPLAY_APPLY,
+		TOUCH_LEXKNOB_BTN = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_DISPLAY_ENCODER,
+		TOUCH_CUELIST = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_CUE_LIST,
+		TOUCH_NEXT = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_NEXT,
+		TOUCH_STORE = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_STORE,
+		TOUCH_RECALL = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_RECALL,
+		TOUCH_LEX = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LEXICON_ON,
+		PRIMARY_NAV = (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_UP_DOWN_ARROW
+	}
+
+	/// <summary>
+	/// Font size of the surface buttons that mirror the touch screen.
+	/// </summary>
+	public static class ControlFontProperty
+	{
+		public const double m_dPreviewFontsize = 14d;
+	}
+
+	/// <summary>
+	/// Captions of the master ON and SEL buttons.
+	/// </summary>
+	public static class CBaseControlProperty
+	{
+		public const string STR_ON_BUTTON_LABEL = "ON";
+		public const string STR_SEL_BUTTON_LABEL = "SEL";
+	}
 }

@@ -1,5 +1,4 @@
 using System.Windows;
-using VCommonConsoleLib.IO;
 
 namespace VirtualExpression.TestHarness
 {

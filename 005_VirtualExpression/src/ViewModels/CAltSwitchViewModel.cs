@@ -38,7 +38,7 @@ namespace VirtualExpression.ViewModels
  
         public CAltSwitchViewModel()
         {
-            m_cAltSwitch = new CButtonViewModel(eButtonColor.STAT_YELLOW, eButtonColor.STAT_DARK_BLUE, "ALT",
+            m_cAltSwitch = new CButtonViewModel(eButtonColor.E_COL_YELLOW, eButtonColor.E_COL_BLUE, "ALT",
                 238);
             m_cAltSwitch.SetFontSize = 14d;
         }

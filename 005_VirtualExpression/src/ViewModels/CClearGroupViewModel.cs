@@ -20,8 +20,8 @@ namespace VirtualExpression.ViewModels
 		public CClearGroupViewModel()
 		{
 			m_cClearBtnGroup = new CButtonViewModel[m_nSOLOCLRBtnCount];
-			m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.NJ_WHITE, eButtonColor.NJ_GREEN, "CLR", 240);
-			m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.NJ_YELLOW, eButtonColor.NJ_GREEN, "SOLO CLR", 239);
+			m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "CLR", 240);
+			m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.E_COL_YELLOW, eButtonColor.E_COL_GREEN, "SOLO CLR", 239);
 			// Runs after both array slots are filled, because it indexes both elements.
 			vSetSwitchFontSize();
 		}

@@ -44,21 +44,21 @@ namespace VirtualExpression.ViewModels
                 // published.
                 switch (eConsoleVariant)
                 {
-                    case EConsoleVariant.SI_EXPRESSION_1:
+                    case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_16:
                         m_eConsoleType = EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_1;
                         break;
                
-                    case EConsoleVariant.SI_EXPRESSION_2:
+                    case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_24:
                         m_eConsoleType = EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_2;
                         break;
                 
-                    case EConsoleVariant.SI_EXPRESSION_3:
+                    case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_32:
                         m_eConsoleType = EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_3;
                         break;
                 }
                 ClickEventArgs clickEventArgs = new ClickEventArgs(new CVirtualExpConsole(m_eConsoleType, eConsoleVariant));
                 // Published at most once, whichever instance is clicked.
-                m_iEvent.Publish(clickEventArgs);
+                m_iEvent.PublishOnUIThreadAsync(clickEventArgs);
             }
         }
     }

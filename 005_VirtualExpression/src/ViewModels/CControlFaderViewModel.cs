@@ -54,13 +54,13 @@ namespace VirtualExpression.ViewModels
             m_cMonoSELSwitch  = MONOChannelSELSwitch;
             m_cMonoFader      = FaderChannelMono;
 
-            m_cMoveLeft = new CButtonViewModel(eButtonColor.BUTTONOVERLAYCOLOR_GRAY, eButtonColor.BUTTONSELCOLOR_BLACK, "<");
+            m_cMoveLeft = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_NONE, "<", 0);
             m_cMoveLeft.SetFontSize = 25.0;
-            m_cMoveRight = new CButtonViewModel(eButtonColor.BUTTONOVERLAYCOLOR_GRAY, eButtonColor.BUTTONSELCOLOR_BLACK, ">");
+            m_cMoveRight = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_NONE, ">", 0);
             m_cMoveRight.SetFontSize = 25.0;
 
-            m_cControlON = new CButtonViewModel(eButtonColor.BUTTONCOLOR_GRAY, eButtonColor.BUTTONOVERLAYCOLOR_RED);
-            m_cControlSOLO = new CButtonViewModel(eButtonColor.BUTTONCOLOR_BLACK, eButtonColor.BUTTONSELCOLOR_BLACK);
+            m_cControlON = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_RED, string.Empty, 0);
+            m_cControlSOLO = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_NONE, string.Empty, 0);
 
             m_nFaderIterator = 0;
             // The control ON and SOLO buttons stay unset until the first vControlSectionApply call
@@ -80,7 +80,7 @@ namespace VirtualExpression.ViewModels
                 this.ControlFaderMoveLeft.vDisableElement();
                 if (false == this.ControlFaderMoveRight.IsBtnEnable)
                 {
-                    this.ControlFaderMoveRight.vUpdateElement((int)eButtonState.BUTTON_STATE_OFF);
+                    this.ControlFaderMoveRight.vUpdateElement((int)eButtonState.E_BTN_OFF);
                 }
             }
             else if (CVirtualConsoleInterface.LayerFaderCount + 1 == m_nFaderIterator)
@@ -88,18 +88,18 @@ namespace VirtualExpression.ViewModels
                 this.ControlFaderMoveRight.vDisableElement();
                 if (false == this.ControlFaderMoveLeft.IsBtnEnable)
                 {
-                    this.ControlFaderMoveLeft.vUpdateElement((int)eButtonState.BUTTON_STATE_OFF);
+                    this.ControlFaderMoveLeft.vUpdateElement((int)eButtonState.E_BTN_OFF);
                 }
             }
             else
             {
                 if (false == this.ControlFaderMoveRight.IsBtnEnable)
                 {
-                    this.ControlFaderMoveRight.vUpdateElement((int)eButtonState.BUTTON_STATE_OFF);
+                    this.ControlFaderMoveRight.vUpdateElement((int)eButtonState.E_BTN_OFF);
                 }
                 if (false == this.ControlFaderMoveLeft.IsBtnEnable)
                 {
-                    this.ControlFaderMoveLeft.vUpdateElement((int)eButtonState.BUTTON_STATE_OFF);
+                    this.ControlFaderMoveLeft.vUpdateElement((int)eButtonState.E_BTN_OFF);
                 }
             }
         }
@@ -169,8 +169,8 @@ namespace VirtualExpression.ViewModels
 
         private void vEnableControlButtons()
         {
-            m_cControlON.vUpdateElement((int)eButtonState.BUTTON_STATE_OFF);
-            m_cControlSOLO.vUpdateElement((int)eButtonState.BUTTON_STATE_OFF);
+            m_cControlON.vUpdateElement((int)eButtonState.E_BTN_OFF);
+            m_cControlSOLO.vUpdateElement((int)eButtonState.E_BTN_OFF);
         }
 
         protected void OnPropertyChanged(string name)

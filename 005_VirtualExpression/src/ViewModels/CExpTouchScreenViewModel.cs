@@ -39,13 +39,13 @@ namespace VirtualExpression.ViewModels
 		{
 			// These label and ePortID pairs repeat the ones passed to the touch window below. Keep
 			// the two lists in step when either changes.
-			m_cAPPLYButton = new CButtonViewModel(eButtonColor.NJ_WHITE, eButtonColor.NJ_GREEN, "APPLY", (int)ePortID.TOUCH_APPLY);
-			m_cMENUButton = new CButtonViewModel(eButtonColor.NJ_WHITE, eButtonColor.NJ_GREEN, "MENU", (int)ePortID.TOUCH_MENU);
-			m_cLEXButton = new CButtonViewModel(eButtonColor.NJ_NAVBLUE, eButtonColor.NJ_GREEN, "LEX", (int)ePortID.TOUCH_LEX);
-			m_cCueListButton = new CButtonViewModel(eButtonColor.NJ_WHITE, eButtonColor.NJ_GREEN, "CUE LIST", (int)ePortID.TOUCH_CUELIST);
-			m_cNextButton = new CButtonViewModel(eButtonColor.NJ_WHITE, eButtonColor.NJ_GREEN, "NEXT", (int)ePortID.TOUCH_NEXT);
-			m_cRecallButton = new CButtonViewModel(eButtonColor.NJ_WHITE, eButtonColor.NJ_GREEN, "RECALL", (int)ePortID.TOUCH_RECALL);
-			m_cStoreButton = new CButtonViewModel(eButtonColor.NJ_WHITE, eButtonColor.NJ_GREEN, "STORE", (int)ePortID.TOUCH_STORE);
+			m_cAPPLYButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "APPLY", (int)ePortID.TOUCH_APPLY);
+			m_cMENUButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "MENU", (int)ePortID.TOUCH_MENU);
+			m_cLEXButton = new CButtonViewModel(eButtonColor.E_COL_BLUE, eButtonColor.E_COL_GREEN, "LEX", (int)ePortID.TOUCH_LEX);
+			m_cCueListButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "CUE LIST", (int)ePortID.TOUCH_CUELIST);
+			m_cNextButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "NEXT", (int)ePortID.TOUCH_NEXT);
+			m_cRecallButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "RECALL", (int)ePortID.TOUCH_RECALL);
+			m_cStoreButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "STORE", (int)ePortID.TOUCH_STORE);
 
 			// UriSource must be set between BeginInit and EndInit. The relative pack URI resolves
 			// to a resource compiled into the VirtualExpression assembly.

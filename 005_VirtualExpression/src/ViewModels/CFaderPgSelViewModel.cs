@@ -30,12 +30,12 @@ namespace VirtualExpression.ViewModels
 		private void vSetSwitchFontSize()
 			{
 			// The single-line labels use 14 point and the two-line GEQ labels use 10 point.
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderA].SetFontSize = 14.0;
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderB].SetFontSize = 14.0;
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderBus].SetFontSize = 14.0;
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderMatrix].SetFontSize = 14.0;
-			m_FaderLayerSwitch[EFaderSwitchIndex.GeqLo].SetFontSize = 10.0;
-			m_FaderLayerSwitch[EFaderSwitchIndex.GeqHi].SetFontSize = 10.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_A].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_B].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_BUS].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_MTX].SetFontSize = 14.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_LO].SetFontSize = 10.0;
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI].SetFontSize = 10.0;
 			}
 
 		//EngI: Instantiates a Button Control used to Select Input Layer A or Layer B
@@ -44,12 +44,12 @@ namespace VirtualExpression.ViewModels
 			m_FaderLayerSwitch = new Dictionary<EFaderSwitchIndex, CButtonViewModel>();
 			// Control IDs 187 to 192 are the tags that incoming LED updates are matched against
 			// and that presses are sent with.
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderA] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "IN A", 187);
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderB] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "IN B", 188);
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderBus] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "BUS", 189);
-			m_FaderLayerSwitch[EFaderSwitchIndex.FaderMatrix] = new CButtonViewModel(eButtonColor.Orange, eButtonColor.Red, "MTX", 190);                      
-			m_FaderLayerSwitch[EFaderSwitchIndex.GeqLo] = new CButtonViewModel(eButtonColor.Amber, eButtonColor.Yellow, "GEQ\nLO", 191);
-			m_FaderLayerSwitch[EFaderSwitchIndex.GeqHi] = new CButtonViewModel(eButtonColor.Amber, eButtonColor.Yellow, "GEQ\nHI", 192);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_A] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "IN A", 187);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_B] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "IN B", 188);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_BUS] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "BUS", 189);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_MTX] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "MTX", 190);                      
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_LO] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_YELLOW, "GEQ\nLO", 191);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_YELLOW, "GEQ\nHI", 192);
 
 			// This runs after all six buttons are in the dictionary, because an earlier lookup
 			// would throw KeyNotFoundException.
@@ -63,7 +63,7 @@ namespace VirtualExpression.ViewModels
 				{
 				// This loop assumes FaderA through GeqHi are contiguous in the enum, and each
 				// value in that range needs a dictionary entry.
-				for (int nIndex = (int)EFaderSwitchIndex.FaderA; nIndex <= (int)EFaderSwitchIndex.GeqHi; nIndex++)
+				for (int nIndex = (int)EFaderSwitchIndex.E_FADER_LAYER_IN_A; nIndex <= (int)EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI; nIndex++)
 					{
 					EFaderSwitchIndex eFaderSwitchIndex = (EFaderSwitchIndex)nIndex;
 					// Only the first button with a matching tag is updated, and an ID that matches
@@ -86,7 +86,7 @@ namespace VirtualExpression.ViewModels
 			{
 			// The off colour is returned when no button carries the given ID.
 			System.Windows.Media.SolidColorBrush scFaderLayerSwitchLed = ControlColorProperty.m_scbColor_OFF;
-			for (int nIndex = (int)EFaderSwitchIndex.FaderA; nIndex <= (int)EFaderSwitchIndex.GeqHi; nIndex++)
+			for (int nIndex = (int)EFaderSwitchIndex.E_FADER_LAYER_IN_A; nIndex <= (int)EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI; nIndex++)
 				{
 				if (nControlID == m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag)
 					{
@@ -101,7 +101,7 @@ namespace VirtualExpression.ViewModels
 		public void vCaptureLedStatus(Dictionary<int, string> DictLEDStatus)
 			{
 			CCaptureState cCaptureState = CCaptureState.CaptureStateInstance;
-			for (int nIndex = (int)EFaderSwitchIndex.FaderA; nIndex <= (int)EFaderSwitchIndex.GeqHi; nIndex++)
+			for (int nIndex = (int)EFaderSwitchIndex.E_FADER_LAYER_IN_A; nIndex <= (int)EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI; nIndex++)
 				{
 				// Each LED state is stored under its button tag as a colour string.
 				cCaptureState.vCaptureState(DictLEDStatus, m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag,
@@ -117,7 +117,7 @@ namespace VirtualExpression.ViewModels
 			{
 			get
 				{
-				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderA];
+				return m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_A];
 				}
 			}
 
@@ -126,7 +126,7 @@ namespace VirtualExpression.ViewModels
 			{
 			get
 				{
-				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderB];
+				return m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_B];
 				}
 			}
 
@@ -135,7 +135,7 @@ namespace VirtualExpression.ViewModels
 			{
 			get
 				{
-				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderBus];
+				return m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_BUS];
 				}
 			}
 
@@ -144,7 +144,7 @@ namespace VirtualExpression.ViewModels
 			{
 			get
 				{
-				return m_FaderLayerSwitch[EFaderSwitchIndex.FaderMatrix];
+				return m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_MTX];
 				}
 			}
 
@@ -153,7 +153,7 @@ namespace VirtualExpression.ViewModels
 			{
 			get
 				{
-				return m_FaderLayerSwitch[EFaderSwitchIndex.GeqLo];
+				return m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_LO];
 				}
 			}
 
@@ -162,7 +162,7 @@ namespace VirtualExpression.ViewModels
 			{
 			get
 				{
-				return m_FaderLayerSwitch[EFaderSwitchIndex.GeqHi];
+				return m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI];
 				}
 			}
 		}

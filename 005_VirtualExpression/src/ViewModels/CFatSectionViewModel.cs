@@ -42,31 +42,31 @@ namespace VirtualExpression.ViewModels
             // Encoders are found later only by matching EncoderTag against a control ID, with the
             // first match taken. Keep each encoder's tag distinct when adding or renumbering
             // entries, and add every EFatSectEncoder value, or the tag loops throw.
-            m_RotaryEncoder[EFatSectEncoder.INGain] = new CRotaryEncoderViewModel(30);
-            m_RotaryEncoder[EFatSectEncoder.INHPF] = new CRotaryEncoderViewModel(31);
-            m_RotaryEncoder[EFatSectEncoder.GateAttack] = new CRotaryEncoderViewModel(32);
-            m_RotaryEncoder[EFatSectEncoder.GateRelease] = new CRotaryEncoderViewModel(33);
-            m_RotaryEncoder[EFatSectEncoder.GateDepth] = new CRotaryEncoderViewModel(34);
-            m_RotaryEncoder[EFatSectEncoder.GateThreshold] = new CRotaryEncoderViewModel(35);
-            m_RotaryEncoder[EFatSectEncoder.GateSCLowPass] = new CRotaryEncoderViewModel(36);
-            m_RotaryEncoder[EFatSectEncoder.GateSCHighPass] = new CRotaryEncoderViewModel(37);
-            m_RotaryEncoder[EFatSectEncoder.CompAttack] = new CRotaryEncoderViewModel(38);
-            m_RotaryEncoder[EFatSectEncoder.CompRelease] = new CRotaryEncoderViewModel(39);
-            m_RotaryEncoder[EFatSectEncoder.CompGain] = new CRotaryEncoderViewModel(40);
-            m_RotaryEncoder[EFatSectEncoder.CompThresh] = new CRotaryEncoderViewModel(41);
-            m_RotaryEncoder[EFatSectEncoder.CompRatio] = new CRotaryEncoderViewModel(42);
-            m_RotaryEncoder[EFatSectEncoder.EqHFG] = new CRotaryEncoderViewModel(43);
-            m_RotaryEncoder[EFatSectEncoder.EqHFF] = new CRotaryEncoderViewModel(44);
-            m_RotaryEncoder[EFatSectEncoder.EqHMG] = new CRotaryEncoderViewModel(45);
-            m_RotaryEncoder[EFatSectEncoder.EqHMF] = new CRotaryEncoderViewModel(46);
-            m_RotaryEncoder[EFatSectEncoder.EqHMQ] = new CRotaryEncoderViewModel(47);
-            m_RotaryEncoder[EFatSectEncoder.EqLMG] = new CRotaryEncoderViewModel(48);
-            m_RotaryEncoder[EFatSectEncoder.EqLMF] = new CRotaryEncoderViewModel(49);
-            m_RotaryEncoder[EFatSectEncoder.EqLMQ] = new CRotaryEncoderViewModel(50);
-            m_RotaryEncoder[EFatSectEncoder.EqLG] = new CRotaryEncoderViewModel(51);
-            m_RotaryEncoder[EFatSectEncoder.EqLF] = new CRotaryEncoderViewModel(52);
-            m_RotaryEncoder[EFatSectEncoder.OutDelay] = new CRotaryEncoderViewModel(53);
-            m_RotaryEncoder[EFatSectEncoder.OutPan] = new CRotaryEncoderViewModel(54);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_GAIN_ENCODER] = new CRotaryEncoderViewModel(30);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_HPF_ENCODER] = new CRotaryEncoderViewModel(31);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_ATTACK_ENCODER] = new CRotaryEncoderViewModel(32);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_RELEASE_ENCODER] = new CRotaryEncoderViewModel(33);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_DEPTH_ENCODER] = new CRotaryEncoderViewModel(34);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_THRESHOLD_ENCODER] = new CRotaryEncoderViewModel(35);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_LPF_ENCODER] = new CRotaryEncoderViewModel(36);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_HPF_ENCODER] = new CRotaryEncoderViewModel(37);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_ATTACK_ENCODER] = new CRotaryEncoderViewModel(38);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RELEASE_ENCODER] = new CRotaryEncoderViewModel(39);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_GAIN_ENCODER] = new CRotaryEncoderViewModel(40);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_THRESHOLD_ENCODER] = new CRotaryEncoderViewModel(41);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RATIO_ENCODER] = new CRotaryEncoderViewModel(42);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_GAIN_ENCODER] = new CRotaryEncoderViewModel(43);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_FREQ_ENCODER] = new CRotaryEncoderViewModel(44);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_GAIN_ENCODER] = new CRotaryEncoderViewModel(45);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_FREQ_ENCODER] = new CRotaryEncoderViewModel(46);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_Q_ENCODER] = new CRotaryEncoderViewModel(47);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_GAIN_ENCODER] = new CRotaryEncoderViewModel(48);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_FREQ_ENCODER] = new CRotaryEncoderViewModel(49);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_Q_ENCODER] = new CRotaryEncoderViewModel(50);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_GAIN_ENCODER] = new CRotaryEncoderViewModel(51);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_FREQ_ENCODER] = new CRotaryEncoderViewModel(52);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_DELAY_ENCODER] = new CRotaryEncoderViewModel(53);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_PAN_ENCODER] = new CRotaryEncoderViewModel(54);
         }
 
         private void vInitializeSwitches()
@@ -76,41 +76,41 @@ namespace VirtualExpression.ViewModels
             // Switches are found later only by ButtonTag, with the first match taken, so each
             // switch's tag must stay distinct. Every EFatSectSwitchIndex value up to OutMono needs
             // an entry here.
-            m_FatChannelSwitch[EFatSectSwitchIndex.FAT48V] = new CButtonViewModel(eButtonColor.eGreen,
-                                                                                  eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_48V] = new CButtonViewModel(eButtonColor.E_COL_GREEN,
+                                                                                  eButtonColor.E_COL_NONE,
                                                                                   "48V",
                                                                                   223);
 
-            m_FatChannelSwitch[EFatSectSwitchIndex.FatPhase] = new CButtonViewModel(eButtonColor.eRed,
-                                                                                     eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_PHASE] = new CButtonViewModel(eButtonColor.E_COL_RED,
+                                                                                     eButtonColor.E_COL_NONE,
                                                                                      "Ø",
                                                                                      224);
 
-            m_FatChannelSwitch[EFatSectSwitchIndex.INHPF] = new CButtonViewModel(eButtonColor.eBlue,
-                                                                                  eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_HPF] = new CButtonViewModel(eButtonColor.E_COL_BLUE,
+                                                                                  eButtonColor.E_COL_NONE,
                                                                                   "HPF",
                                                                                   225);
-            m_FatChannelSwitch[EFatSectSwitchIndex.Gate] = new CButtonViewModel(eButtonColor.eOrange,
-                                                                                  eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_GATE] = new CButtonViewModel(eButtonColor.E_COL_ORANGE,
+                                                                                  eButtonColor.E_COL_NONE,
                                                                                   "GATE",
                                                                                   226);
-            m_FatChannelSwitch[EFatSectSwitchIndex.Comp] = new CButtonViewModel(eButtonColor.eOrange,
-                                                                                  eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_COMP] = new CButtonViewModel(eButtonColor.E_COL_ORANGE,
+                                                                                  eButtonColor.E_COL_NONE,
                                                                                   "COMP",
                                                                                   227);
 
-            m_FatChannelSwitch[EFatSectSwitchIndex.Equalizer] = new CButtonViewModel(eButtonColor.eGreen,
-                                                                                      eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_EQ] = new CButtonViewModel(eButtonColor.E_COL_GREEN,
+                                                                                      eButtonColor.E_COL_NONE,
                                                                                       "EQ",
                                                                                       228);
 
-            m_FatChannelSwitch[EFatSectSwitchIndex.OutLR] = new CButtonViewModel(eButtonColor.eRed,
-                                                                                  eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_LR] = new CButtonViewModel(eButtonColor.E_COL_RED,
+                                                                                  eButtonColor.E_COL_NONE,
                                                                                   "LR",
                                                                                   229);
 
-            m_FatChannelSwitch[EFatSectSwitchIndex.OutMono] = new CButtonViewModel(eButtonColor.eRed,
-                                                                                eButtonColor.eBlack,
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO] = new CButtonViewModel(eButtonColor.E_COL_RED,
+                                                                                eButtonColor.E_COL_NONE,
                                                                                 "MONO",
                                                                                 230);
 
@@ -123,14 +123,14 @@ namespace VirtualExpression.ViewModels
         {
             // Sizes are set per key, so a switch added later keeps whatever size CButtonViewModel
             // gives it unless a line is added here.
-            m_FatChannelSwitch[EFatSectSwitchIndex.FAT48V].SetFontSize = 16;
-            m_FatChannelSwitch[EFatSectSwitchIndex.FatPhase].SetFontSize = 16;
-            m_FatChannelSwitch[EFatSectSwitchIndex.INHPF].SetFontSize = 14;
-            m_FatChannelSwitch[EFatSectSwitchIndex.Gate].SetFontSize = 13;
-            m_FatChannelSwitch[EFatSectSwitchIndex.Comp].SetFontSize = 13;
-            m_FatChannelSwitch[EFatSectSwitchIndex.Equalizer].SetFontSize = 14;
-            m_FatChannelSwitch[EFatSectSwitchIndex.OutLR].SetFontSize = 16;
-            m_FatChannelSwitch[EFatSectSwitchIndex.OutMono].SetFontSize = 14;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_48V].SetFontSize = 16;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_PHASE].SetFontSize = 16;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_HPF].SetFontSize = 14;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_GATE].SetFontSize = 13;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_COMP].SetFontSize = 13;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_EQ].SetFontSize = 14;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_LR].SetFontSize = 16;
+            m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO].SetFontSize = 14;
 
         }
         #endregion
@@ -146,7 +146,7 @@ namespace VirtualExpression.ViewModels
                 // from 0 with OutMono last, and every value must be added in vInitializeSwitches.
                 // A missing key throws KeyNotFoundException, which the catch below reports instead
                 // of passing it to the caller.
-                for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.OutMono; nLoop++)
+                for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO; nLoop++)
                 {
                     EFatSectSwitchIndex eSwitchIndex = (EFatSectSwitchIndex)nLoop;
 
@@ -174,7 +174,7 @@ namespace VirtualExpression.ViewModels
             {
                 // The same contiguity rule applies here over EFatSectEncoder up to OutPan. The
                 // first encoder whose tag matches takes the data, and an unmatched ID is ignored.
-                for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.OutPan; nLoop++)
+                for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.E_FAT_PAN_ENCODER; nLoop++)
                 {
                     if (nControlID == m_RotaryEncoder[(EFatSectEncoder)nLoop].EncoderTag)
                     {
@@ -195,7 +195,7 @@ namespace VirtualExpression.ViewModels
             // This casts 0..OutPan to EFatSectEncoder, so the enum must run from 0 with no gaps
             // and every value must be added in vInitializeEncoder. Otherwise the lookup throws. An
             // unknown control ID leaves the result false.
-            for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.OutPan; nLoop++)
+            for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.E_FAT_PAN_ENCODER; nLoop++)
             {
                 if (nControlID == m_RotaryEncoder[(EFatSectEncoder)nLoop].EncoderTag)
                 {
@@ -219,7 +219,7 @@ namespace VirtualExpression.ViewModels
             SolidColorBrush scButtonBackgroundColor = ControlColorProperty.m_scbColor_OFF;
             // Unlike vUpdateSwitchControls, this loop has no catch, so a gap in the enum throws to
             // the caller.
-            for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.OutMono; nLoop++)
+            for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO; nLoop++)
             {
                 if (nControlID == m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonTag)
                 {
@@ -235,7 +235,7 @@ namespace VirtualExpression.ViewModels
             // This writes one entry per switch, keyed by ButtonTag, holding the current background
             // brush as a colour string. It walks the same contiguous enum range as the lookups and
             // has no catch.
-            for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.OutMono; nLoop++)
+            for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO; nLoop++)
             {
                 m_cCaptureState.vCaptureState(DictLEDStatus, 
                                               m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonTag,
@@ -250,7 +250,7 @@ namespace VirtualExpression.ViewModels
             // This writes one entry per encoder, keyed by EncoderTag. It passes the default fill
             // together with the LED array, the same pair GetEncoderSegment compares to decide
             // whether a segment is lit.
-            for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.OutPan; nLoop++)
+            for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.E_FAT_PAN_ENCODER; nLoop++)
             {
                 m_cCaptureState.vCaptureState(DictEncoderSegmentStatus,
                                               m_RotaryEncoder[(EFatSectEncoder)nLoop].EncoderTag,
@@ -282,7 +282,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.FAT48V];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_48V];
             }
         }
 
@@ -292,7 +292,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.FatPhase];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_PHASE];
             }
         }
 
@@ -302,7 +302,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.INHPF];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_HPF];
             }
         }
 
@@ -310,7 +310,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.INGain];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_GAIN_ENCODER];
             }
         }
 
@@ -318,7 +318,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.INHPF];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_HPF_ENCODER];
             }
         }
 
@@ -327,7 +327,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.GateAttack];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_ATTACK_ENCODER];
             }
         }
 
@@ -335,7 +335,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.GateRelease];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_RELEASE_ENCODER];
             }
         }
 
@@ -344,7 +344,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.GateDepth];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_DEPTH_ENCODER];
             }
         }
 
@@ -352,7 +352,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.GateThreshold];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_THRESHOLD_ENCODER];
             }
         }
 
@@ -360,7 +360,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.GateSCLowPass];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_LPF_ENCODER];
             }
         }
 
@@ -368,7 +368,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.GateSCHighPass];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_HPF_ENCODER];
             }
         }
 
@@ -377,7 +377,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.Gate];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_GATE];
             }
         }
 
@@ -386,7 +386,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.CompAttack];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_ATTACK_ENCODER];
             }
         }
 
@@ -395,7 +395,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.CompRelease];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RELEASE_ENCODER];
             }
         }
 
@@ -404,7 +404,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.CompGain];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_GAIN_ENCODER];
             }
         }
 
@@ -413,7 +413,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.CompThresh];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_THRESHOLD_ENCODER];
             }
         }
 
@@ -422,7 +422,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.CompRatio];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RATIO_ENCODER];
             }
         }
 
@@ -432,7 +432,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.Comp];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_COMP];
             }
         }
 
@@ -442,7 +442,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqHFG];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_GAIN_ENCODER];
             }
         }
 
@@ -452,7 +452,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqHMG];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_GAIN_ENCODER];
             }
         }
 
@@ -462,7 +462,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqLMG];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_GAIN_ENCODER];
             }
         }
 
@@ -472,7 +472,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqLG];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_GAIN_ENCODER];
             }
         }
 
@@ -482,7 +482,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqHFF];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_FREQ_ENCODER];
             }
         }
 
@@ -492,7 +492,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqHMF];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_FREQ_ENCODER];
             }
         }
 
@@ -502,7 +502,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqLMF];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_FREQ_ENCODER];
             }
         }
 
@@ -512,7 +512,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqLF];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_FREQ_ENCODER];
             }
         }
 
@@ -522,7 +522,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqHMQ];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_Q_ENCODER];
             }
         }
 
@@ -532,7 +532,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.EqLMQ];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_Q_ENCODER];
             }
         }
 
@@ -542,7 +542,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.Equalizer];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_EQ];
             }
         }
 
@@ -550,7 +550,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.OutDelay];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_DELAY_ENCODER];
             }
         }
 
@@ -559,7 +559,7 @@ namespace VirtualExpression.ViewModels
         {
             get
             {
-                return m_RotaryEncoder[EFatSectEncoder.OutPan];
+                return m_RotaryEncoder[EFatSectEncoder.E_FAT_PAN_ENCODER];
             }
         }
 
@@ -569,7 +569,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.OutLR];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_LR];
             }
         }
 
@@ -579,7 +579,7 @@ namespace VirtualExpression.ViewModels
 
             get
             {
-                return m_FatChannelSwitch[EFatSectSwitchIndex.OutMono];
+                return m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO];
             }
         }
 

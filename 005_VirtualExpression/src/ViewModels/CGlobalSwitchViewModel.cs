@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Media;
 using VirtualUserControlLib.Interfaces;
 using VirtualUserControlLib.Common;
-using VirtualUserControlLib.Events;
 using VirtualUserControlLib.ViewModels;
 using VirtualExpression.Common;
 using VirtualExpression.Views;
@@ -29,13 +28,13 @@ namespace VirtualExpression.ViewModels
             m_cGlobalswitch = new CButtonViewModel[3];
             // IDs 198 to 200 follow the mute-group IDs 193 to 197, so the two sections never share
             // an ID.
-            m_cGlobalswitch[0] = new CButtonViewModel(eButtonColor.GLOBALSWITCH_FONT, eButtonColor.BUTTON_WHITE,
+            m_cGlobalswitch[0] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_WHITE,
                                                  "GAIN", 198 );
 
-            m_cGlobalswitch[1] = new CButtonViewModel(eButtonColor.GLOBALSWITCH_FONT, eButtonColor.BUTTON_WHITE,
+            m_cGlobalswitch[1] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_WHITE,
                                                  "FLT", 199 );
 
-            m_cGlobalswitch[2] = new CButtonViewModel(eButtonColor.GLOBALSWITCH_FONT, eButtonColor.BUTTON_WHITE,
+            m_cGlobalswitch[2] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_WHITE,
                                                  "PAN", 200);
             vSetSwitchFontSize();
         }

@@ -13,7 +13,6 @@ namespace VirtualExpression.ViewModels
     using Common;
     using IOModuleLib.Common;
     using Models;
-    using ReportError;
     using TestHarness;
     using VCommonConsoleLib.Common;
     using VCommonConsoleLib.Interfaces;
@@ -409,7 +408,7 @@ namespace VirtualExpression.ViewModels
             // A control type with no case here is ignored and changes nothing on screen.
             switch (eControlType)
             {
-                case EControlType.E_CONTROL_TYPE_TOUCH_SCREEN:
+                case EControlType.E_CONTROL_TYPE_SCREEN_BTN:
                     // The touch screen gets the control ID as a plain int, not the enum.
                     m_cTouchScreen.vUpdateTouchScreenControls((int)nControlID, nData);
                     break;
@@ -420,10 +419,10 @@ namespace VirtualExpression.ViewModels
                 case EControlType.E_CONTROL_TYPE_ENCODER:
                     vUpdateEncoder(nControlID, nData);
                     break;
-                case EControlType.E_CONTROL_TYPE_FOLLOW_SWITCH:
+                case EControlType.E_CONTROL_TYPE_FADER_FOLLOW_BUTTON:
                     m_cFaderFollowControls.vUpdateFollowFaderSwitch((int)nControlID, nData);
                     break;
-                case EControlType.E_CONTROL_TYPE_GLOBAL_SWITCH:
+                case EControlType.E_CONTROL_TYPE_GLOBAL_BUTTON:
                     m_cGlobalGroupBtns.vUpdateGlobalSwitch((int)nControlID, nData);
                     break;
                 case EControlType.E_CONTROL_TYPE_FADER:
@@ -440,7 +439,7 @@ namespace VirtualExpression.ViewModels
                     // derives its control ID from the position within the glow response range.
                     vUpdateFaderGlow((int)nControlResponseId, nData);
                     break;
-                case EControlType.E_CONTROL_TYPE_EXPRESSION_INDICATORS:
+                case EControlType.E_CONTROL_TYPE_LED_ONLY:
                     m_cSoloIndicatorsViewModel.vUpdateSOLOLeds(nControlResponseId, nData);
                     break;
             }
@@ -458,7 +457,7 @@ namespace VirtualExpression.ViewModels
             // group contiguous between those bounds, and a member added outside them is not
             // routed. The first matching branch wins. An ID that matches no branch is dropped
             // without updating anything.
-            if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_CH1 <= (int)eControlId
+            if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_01 <= (int)eControlId
                 && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_MONO >= (int)eControlId)
             {
                 // Within the ON range, LR and MONO go to the master group and every other ID goes
@@ -473,7 +472,7 @@ namespace VirtualExpression.ViewModels
                     m_cFaderSection.vUpdateSwitchOnControls((int)eControlId, nData, m_cControlSection);
                 }
             }
-            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_CH1 <= (int)eControlId
+            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_01 <= (int)eControlId
                 && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_MONO >= (int)eControlId)
             {
                 // The SEL range is split the same way as ON: LR and MONO go to the master group,
@@ -488,20 +487,20 @@ namespace VirtualExpression.ViewModels
                     m_cFaderSection.vUpdateSwitchSelControls((int)eControlId, nData, m_cControlSection);
                 }
             }
-            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_CH1 <= (int)eControlId
-                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_MONO >= (int)eControlId)
+            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_01 <= (int)eControlId
+                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_LAST >= (int)eControlId)
             {
-                // SOLO has no master-group split. The whole range up to SOLO_MONO goes to the
+                // SOLO has no master-group split. The whole range up to SOLO_LAST goes to the
                 // fader section.
                 m_cFaderSection.vUpdateSwitchSoloControls((int)eControlId, nData, m_cControlSection);
             }
-            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_IN_48V <= (int)eControlId
-               && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_OUT_MONO >= (int)eControlId)
+            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_48V <= (int)eControlId
+               && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_MONO >= (int)eControlId)
             {
                 m_cFatSectControls.vUpdateSwitchControls((int)eControlId, nData);
             }
-            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FADERS_IN_A <= (int)eControlId
-               && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FADERS_GEQ_HI >= (int)eControlId)
+            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_A <= (int)eControlId
+               && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_GEQ_HI >= (int)eControlId)
             {
                 m_cFaderControls.vUpdateFaderLayerSwitch((int)eControlId, nData);
             }
@@ -515,10 +514,10 @@ namespace VirtualExpression.ViewModels
                 // Clear and clear-solo are matched by exact value, not by range.
                 m_cClrGrpBtns.vUpdateClearGrpSwitch((int)eControlId, nData);
             }
-            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADERS_MUTE_SETUP <= (int)eControlId
-               && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADERS_GRPMUTE_GRIN >= (int)eControlId)
+            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_SETUP <= (int)eControlId
+               && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_04 >= (int)eControlId)
             {
-                // Mute setup through the GRIN mute group form one range. An ID between them must
+                // Mute setup through mute group 4 form one range. An ID between them must
                 // be a mute group switch.
                 m_cMuteGroupBtns.vUpdateMuteGroupSwitch((int)eControlId, nData);
             }
@@ -531,17 +530,17 @@ namespace VirtualExpression.ViewModels
         /// <param name="nData"></param>
         private void vUpdateEncoder(nsVirtualApiExpression.EExpressionControlID eControlId, int nData)
         {
-            // IDs from IN_GAIN to OUT_PAN are fat-section encoders, and IDs from ATOM to
-            // GRIN_AUX_PAN are fader-section encoders. Any other encoder ID is dropped.
+            // IDs from IN_GAIN to PAN are fat-section encoders, and IDs from ENCODER_01 to
+            // ENCODER_30 are fader-section encoders. Any other encoder ID is dropped.
             // VerifyEncoderSegment tests the same bounds, so a change to one must be made to the
             // other.
             if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_IN_GAIN <= (int)eControlId
-                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_OUT_PAN >= (int)eControlId)
+                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_PAN >= (int)eControlId)
             {
                 m_cFatSectControls.vUpdateEncoder((int)eControlId, nData);
             }
-            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_ATOM <= (int)eControlId
-                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GRIN_AUX_PAN >= (int)eControlId)
+            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_01 <= (int)eControlId
+                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_30 >= (int)eControlId)
             {
                 m_cFaderSection.vUpdateEncoder((int)eControlId, nData);
             }
@@ -555,11 +554,11 @@ namespace VirtualExpression.ViewModels
         private void vUpdateFaderGlow(int nResponseID, int nData)
         {
             // Calculate ControlID
-            int nControlID = (((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_LR) + (nResponseID - ((int)nsVirtualApiExpression.EExpressionResponseID.E_EXPRESSION_RESPONSE_ID_FADER_GLOW_LR)));
+            int nControlID = (((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_LR) + (nResponseID - ((int)nsVirtualApiExpression.EExpressionResponseID.E_EXPRESSION_RESPONSE_LED_FADER_GLOW_MASTER_LR)));
             // The control ID is found by offset, so the glow response IDs and the fader control
             // IDs must list the faders in the same order. The response's distance from
-            // E_EXPRESSION_RESPONSE_ID_FADER_GLOW_LR is added to E_EXPRESSION_CONTROL_ID_FADER_LR.
-            // For example, a response three past FADER_GLOW_LR maps to the control three past
+            // E_EXPRESSION_RESPONSE_LED_FADER_GLOW_MASTER_LR is added to E_EXPRESSION_CONTROL_ID_FADER_LR.
+            // For example, a response three past FADER_GLOW_MASTER_LR maps to the control three past
             // FADER_LR. The master group is asked first, and the fader section gets the glow only
             // when that call returns false.
             if (false == m_cMasterGrpCntrl.bUpdateMasterChannelFader(nControlID, nData)) 
@@ -801,15 +800,15 @@ namespace VirtualExpression.ViewModels
             bool bTemp = false;
             // An ID outside both encoder ranges returns false, whatever LED state is expected.
             if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_IN_GAIN <= nControlID
-                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_OUT_PAN >= nControlID)
+                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_PAN >= nControlID)
             {
                 bTemp = m_cFatSectControls.GetEncoderSegment(nControlID, nEncoderSegment);
                 // The result is true when the segment's lit state equals bLEDStatus. An unlit
                 // segment therefore verifies when false is expected.
                 bResult = (bTemp == bLEDStatus);
             }
-            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_ATOM <= nControlID
-                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GRIN_AUX_PAN >= nControlID)
+            else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_01 <= nControlID
+                && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_30 >= nControlID)
             {
                 bTemp = m_cFaderSection.GetEncoderSegment(nControlID, nEncoderSegment);
                 bResult = (bTemp == bLEDStatus);
@@ -832,10 +831,10 @@ namespace VirtualExpression.ViewModels
             // An LED type with no case here is checked against the OFF brush.
             switch (eLedControlType)
             {
-                case TestHarnessLib.Common.ELedControlType.E_LED_CONTROL_SWITCH:
+                case TestHarnessLib.Common.ELedControlType.E_SWITCH_LED_CONTROL:
                     scbLedStatus = GetSwitchLed(nControlID);
                     break;
-                case TestHarnessLib.Common.ELedControlType.E_LED_CONTROL_DISPLAY :
+                case TestHarnessLib.Common.ELedControlType.E_DISPLAY_LED_CONTROL :
                     // For display LEDs the ID is passed on as a response ID to the solo
                     // indicators, not used as a control ID.
                     scbLedStatus = GetDisplayLed(nControlID);

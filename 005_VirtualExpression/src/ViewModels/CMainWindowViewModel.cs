@@ -4,6 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Runtime.InteropServices;
 using Caliburn.Micro;
 using VirtualExpression.Event_Handlers;
@@ -257,11 +259,12 @@ namespace VirtualExpression.ViewModels
             Dispose(true);
             GC.SuppressFinalize(this);
         }
-        public void Handle(ClickEventArgs Message)
+        public Task HandleAsync(ClickEventArgs Message, CancellationToken cancellationToken)
         {
             // Each console selection message replaces Console and raises a property change, so
             // ribbon bindings follow the chosen console.
             Console = Message.ConsoleType;
+            return Task.CompletedTask;
         }
         #region Pan-Zoom Methods
         public void vOnPanAndZoomKeyDown(Object sender)
@@ -450,28 +453,28 @@ namespace VirtualExpression.ViewModels
             CTestCaseStatement CurrentTestStatement = (CTestCaseStatement)sender;
             switch (VerifyEventArgs.ExecuteVerifyEvent)
             {
-                case EExecuteVerifyEvent.EXECUTE_VERIFY_FADER_GLOWING:
+                case EExecuteVerifyEvent.E_VERIFY_FADER_GLOW:
                     bResult = CVirtualConsoleInterface.ExpressionForm.VerifyFaderGlow(VerifyEventArgs.ControlID, VerifyEventArgs.ColourData, CurrentTestStatement.ActualValue);
-                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.TEST_CASE_PASS : ETestCaseStatus.TEST_CASE_FAIL;
+                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.E_TEST_CASE_PASSED : ETestCaseStatus.E_TEST_CASE_FAILED;
                     break;
-                case EExecuteVerifyEvent.EXECUTE_VERIFY_LEDS:
+                case EExecuteVerifyEvent.E_VERIFY_LED_COLOR:
                     bResult = CVirtualConsoleInterface.ExpressionForm.VerifyLed(VerifyEventArgs.ControlID, VerifyEventArgs.LedControlType, VerifyEventArgs.ColourData, CurrentTestStatement.ActualValue);
-                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.TEST_CASE_PASS : ETestCaseStatus.TEST_CASE_FAIL;
+                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.E_TEST_CASE_PASSED : ETestCaseStatus.E_TEST_CASE_FAILED;
                     break;
-                case EExecuteVerifyEvent.EXECUTE_VERIFY_ENCODER_SEGMENT:
+                case EExecuteVerifyEvent.E_VERIFY_ENCODER_SEGMENT:
                     bResult = CVirtualConsoleInterface.ExpressionForm.VerifyEncoderSegment(VerifyEventArgs.ControlID, VerifyEventArgs.LEDStatus, VerifyEventArgs.EncoderSegment);
-                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.TEST_CASE_PASS : ETestCaseStatus.TEST_CASE_FAIL;
+                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.E_TEST_CASE_PASSED : ETestCaseStatus.E_TEST_CASE_FAILED;
                     // ActualValue records the state that was seen, not the one expected. Expecting
                     // ON and passing gives "ON", while expecting ON and failing gives "OFF".
                     CurrentTestStatement.ActualValue = (bResult == true) ? ((VerifyEventArgs.LEDStatus == true) ? "ON" : "OFF") : ((VerifyEventArgs.LEDStatus == true) ? "OFF" : "ON");
                     break;
-                case EExecuteVerifyEvent.EXECUTE_VERIFY_FADER_VALUE:
+                case EExecuteVerifyEvent.E_VERIFY_FADER_VALUE:
                     bResult = CVirtualConsoleInterface.ExpressionForm.VerifyFaderValue(VerifyEventArgs.ControlID, VerifyEventArgs.FaderValue, CurrentTestStatement.ActualValue);
-                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.TEST_CASE_PASS : ETestCaseStatus.TEST_CASE_FAIL;
+                    CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.E_TEST_CASE_PASSED : ETestCaseStatus.E_TEST_CASE_FAILED;
                     break;
                 // This case drives a fader instead of checking it, so the statement's TestStatus
                 // is left unchanged. The default case also leaves it unchanged.
-                case EExecuteVerifyEvent.EXECUTE_FADER_VALUE_CHNAGE:
+                case EExecuteVerifyEvent.E_FADER_VALUE_UPDATE:
                     CVirtualConsoleInterface.ExpressionForm.vUpdateExpressionFormElement(VerifyEventArgs.FaderValue, VerifyEventArgs.ResponseID);
                     break;
                 default:

@@ -56,13 +56,13 @@ namespace VirtualExpression.ViewModels
                 ControlColorProperty.m_dbfad_OFF, ControlColorProperty.m_dseGlo_OFF, ControlColorProperty.m_imgFaderCap);
 
             // create instances of the LR and MONO ON/SEL switches
-            m_cLRChannelONBtn = new CButtonViewModel(eButtonColor.GREEN, eButtonColor.DARK_GREEN, CBaseControlProperty.STR_ON_BUTTON_LABEL,
+            m_cLRChannelONBtn = new CButtonViewModel(eButtonColor.E_COL_GREEN, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_ON_BUTTON_LABEL,
                                                         123);
-            m_cLRChannelSELBtn = new CButtonViewModel(eButtonColor.RED, eButtonColor.DARK_GREEN, CBaseControlProperty.STR_SEL_BUTTON_LABEL,
+            m_cLRChannelSELBtn = new CButtonViewModel(eButtonColor.E_COL_RED, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_SEL_BUTTON_LABEL,
                                                         155);
-            m_cMONOChannelONBtn = new CButtonViewModel(eButtonColor.GREEN, eButtonColor.DARK_GREEN, CBaseControlProperty.STR_ON_BUTTON_LABEL,
+            m_cMONOChannelONBtn = new CButtonViewModel(eButtonColor.E_COL_GREEN, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_ON_BUTTON_LABEL,
                                                         124);
-            m_cMONOChannelSELBtn = new CButtonViewModel(eButtonColor.RED, eButtonColor.DARK_GREEN, CBaseControlProperty.STR_SEL_BUTTON_LABEL,
+            m_cMONOChannelSELBtn = new CButtonViewModel(eButtonColor.E_COL_RED, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_SEL_BUTTON_LABEL,
                                                         156);
         }
 

@@ -32,19 +32,19 @@ namespace VirtualExpression.ViewModels
            
             // Control IDs 193 to 197 follow array order. The global switches continue from 198, so
             // lookups by ID never overlap.
-            m_cMuteBtnGrp[0] = new CButtonViewModel(eButtonColor.BUTTON_FONT,         eButtonColor.BUTTON_WHITE,
+            m_cMuteBtnGrp[0] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
                                                  "SETUP",    193);
 
-            m_cMuteBtnGrp[1] = new CButtonViewModel(eButtonColor.BUTTON_FONT,         eButtonColor.BUTTON_WHITE,
+            m_cMuteBtnGrp[1] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
                                                  "1",    194);
 
-            m_cMuteBtnGrp[2] = new CButtonViewModel(eButtonColor.BUTTON_FONT,         eButtonColor.BUTTON_WHITE,
+            m_cMuteBtnGrp[2] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
                                                  "2",    195);
 
-            m_cMuteBtnGrp[3] = new CButtonViewModel(eButtonColor.BUTTON_FONT,         eButtonColor.BUTTON_WHITE,
+            m_cMuteBtnGrp[3] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
                                                  "3",    196);
             
-            m_cMuteBtnGrp[4] = new CButtonViewModel(eButtonColor.BUTTON_FONT,         eButtonColor.BUTTON_WHITE,
+            m_cMuteBtnGrp[4] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
                                                  "4",    197);
             // Runs after all five buttons exist, since it writes to every slot.
             vSetSwitchFontSize();

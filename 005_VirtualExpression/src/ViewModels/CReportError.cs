@@ -26,7 +26,7 @@ namespace VirtualExpression.ViewModels
         [EnvironmentPermission(SecurityAction.LinkDemand, Unrestricted = true)]
         public CReportError()
         {
-            m_cCrashReport = new CReportCrashViewModel();
+            m_cCrashReport = new CReportCrashViewModel(null, null);
             if (null != m_cCrashReport)
             {
                 m_cCrashReport.vSetCrashReportAssembly

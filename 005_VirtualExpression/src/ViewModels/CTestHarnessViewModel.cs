@@ -91,13 +91,13 @@ namespace VirtualExpression.ViewModels
             {
                 switch(eWidgetBounds)
                 {
-                    case EWidgetBounds.E_BOUNDS_SWITCHES:
+                    case EWidgetBounds.E_SWITCH_BOUNDS:
                         bWithinBounds = m_ValidateObject.SwitchInBounds(nControlID); 
                         break;
-                    case EWidgetBounds.E_BOUNDS_ENCODERS:
+                    case EWidgetBounds.E_ENCODER_BOUNDS:
                         bWithinBounds = m_ValidateObject.EncoderInBounds(nControlID);
                         break;
-                    case EWidgetBounds.E_BOUNDS_FADERS:
+                    case EWidgetBounds.E_FADERBOUNDS:
                         bWithinBounds = m_ValidateObject.FaderInBounds(nControlID);
                         break;
                     default:
@@ -117,17 +117,17 @@ namespace VirtualExpression.ViewModels
             int nControlID;
 
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_SWITCHES) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_SWITCH_BOUNDS) == true)
             {
                 vSendHardwareEvent(nControlID, 1);
                 System.Threading.Thread.Sleep(50);
                 vSendHardwareEvent(nControlID, 0);
                 System.Threading.Thread.Sleep(100);
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_PASS;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_PASSED;
             }
             else
             {
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
 
             }
         }
@@ -141,15 +141,15 @@ namespace VirtualExpression.ViewModels
             int nControlID;
 
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_SWITCHES) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_SWITCH_BOUNDS) == true)
             {
                 vSendHardwareEvent(nControlID, nClickState);
                 System.Threading.Thread.Sleep(100);
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_PASS;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_PASSED;
             }
             else
             {
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
 
             }
 
@@ -161,18 +161,18 @@ namespace VirtualExpression.ViewModels
             int nRotateData;
 
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_ENCODERS) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_ENCODER_BOUNDS) == true)
             {
                 // The encoder value is sent as given, with no offset, unlike fader values.
                 nRotateData = ExecuteEventArgs.Value;
 
                 vSendHardwareEvent(nControlID, nRotateData);
                 System.Threading.Thread.Sleep(100);
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_PASS;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_PASSED;
             }
             else
             {
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
 
             }
 
@@ -188,7 +188,7 @@ namespace VirtualExpression.ViewModels
             int nRotateData;
 
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_FADERS) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_FADERBOUNDS) == true)
             {
                 nRotateData = nFaderOffSet + ExecuteEventArgs.Value;
                 vSendHardwareEvent(nControlID, nRotateData);
@@ -199,12 +199,12 @@ namespace VirtualExpression.ViewModels
 
                 // The verify check uses the unshifted value from the test step, not the 1024-based
                 // value that was sent.
-                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_EVENT_FADER_POSITION, nRotateData, false, ExecuteEventArgs.Value);
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_PASS;
+                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_FADER_VALUE_UPDATE, nRotateData, false, ExecuteEventArgs.Value);
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_PASSED;
             }
             else
             {
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
 
             }
         }
@@ -215,15 +215,15 @@ namespace VirtualExpression.ViewModels
             int nControlID;
 
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_FADERS) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_FADERBOUNDS) == true)
             {
                 // No status is set here when the check is raised. A verify handler sets it; with
                 // no subscriber the status stays unchanged.
-                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_EVENT_FADER_GLOW, nControlID, ExecuteEventArgs.RawData);
+                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_VERIFY_FADER_GLOW, nControlID, ExecuteEventArgs.RawData);
             }
             else
             {
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
 
             }
         }
@@ -234,13 +234,13 @@ namespace VirtualExpression.ViewModels
             int nControlID;
           
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_FADERS) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_FADERBOUNDS) == true)
             {
-                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_EVENT_FADER_VALUE, nControlID, false, ExecuteEventArgs.Value);
+                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_VERIFY_FADER_VALUE, nControlID, false, ExecuteEventArgs.Value);
              }
             else
             {
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
 
             }
         }
@@ -255,13 +255,13 @@ namespace VirtualExpression.ViewModels
             int nControlID;
             
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_ENCODERS) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_ENCODER_BOUNDS) == true)
             {
-                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_EVENT_ENCODER_SEGMENT, nControlID, bLEDStatus, ExecuteEventArgs.Value);
+                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_VERIFY_ENCODER_SEGMENT, nControlID, bLEDStatus, ExecuteEventArgs.Value);
              }
             else
             {
-                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
 
             }
         }
@@ -281,9 +281,9 @@ namespace VirtualExpression.ViewModels
             nControlID = GetControlID(ExecuteEventArgs.ObjectName);
             // A name with a physical LED control ID takes priority. The response ID is used only
             // when that lookup fails the switch range.
-            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_BOUNDS_SWITCHES) == true)
+            if (CheckWidgetBounds(nControlID, EWidgetBounds.E_SWITCH_BOUNDS) == true)
             {
-                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_EVENT_LED_COLOR, nControlID, ELedControlType.E_LED_CONTROL_TYPE_LEDID, ExecuteEventArgs.RawData);
+                vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_VERIFY_LED_COLOR, nControlID, ELedControlType.E_SWITCH_LED_CONTROL, ExecuteEventArgs.RawData);
             }
             else
             {
@@ -291,12 +291,12 @@ namespace VirtualExpression.ViewModels
                 nControlID = GetResponseID(ExecuteEventArgs.ObjectName);
                 if (65535 != nControlID)
                 {
-                    vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_EVENT_LED_COLOR, nControlID, ELedControlType.E_LED_CONTROL_TYPE_RESPID, ExecuteEventArgs.RawData);
+                    vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_VERIFY_LED_COLOR, nControlID, ELedControlType.E_DISPLAY_LED_CONTROL, ExecuteEventArgs.RawData);
                 }
                 else
                 {
                     // Neither the control ID nor the response ID was valid.
-                    ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_EXECUTE_STATE_FAIL;
+                    ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_FAILED;
                 }
 
             }
@@ -330,7 +330,7 @@ namespace VirtualExpression.ViewModels
             {
                 // bStatus is carried only for encoder segments. For every other event it is
                 // dropped.
-                if (EExecuteVerifyEvent.E_EVENT_ENCODER_SEGMENT == eExecuteEvent)
+                if (EExecuteVerifyEvent.E_VERIFY_ENCODER_SEGMENT == eExecuteEvent)
                 {
                     RaiseVerifyEvent(sender, new CVerifyEventArgs(eExecuteEvent, nControlID, bStatus, nData));
                 }
@@ -360,7 +360,7 @@ namespace VirtualExpression.ViewModels
             string strControlID, strColor;
             // The trailing space separates the verb from the object ID, giving "IsLed <id>
             // <colour>".
-            string strMsg = ((EStatusMsgs.E_STATUS_LED == StatusMsgs) ? "IsLed " : "IsGlow ");
+            string strMsg = ((EStatusMsgs.E_SWITCH_STATUS_MSGS == StatusMsgs) ? "IsLed " : "IsGlow ");
 
             // Messages are appended. The list is not cleared first, so earlier contents stay ahead
             // of the new ones.
@@ -414,62 +414,62 @@ namespace VirtualExpression.ViewModels
             // Verbs not listed here are ignored, and the step status is left as it was.
             switch (ExecuteEventArgs.ActionType)
             {
-                case ETestCaseVerb.E_CLICK:
+                case ETestCaseVerb.Click:
                     {
                         vClickEvent(sender, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_ROTATE:
+                case ETestCaseVerb.Rotate:
                     {
                         vRotateEvent(sender, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_SLIDE:
+                case ETestCaseVerb.Slide:
                     {
                         vSliderEvent(sender, ExecuteEventArgs);
 
                         break;
                     }
 
-                case ETestCaseVerb.E_ISFADERGLOW:
+                case ETestCaseVerb.IsGlow:
                     {
                         vIsFaderGlow(sender, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_ISFADERVALUE:
+                case ETestCaseVerb.IsFader:
                     {
                         vIsFaderValue(sender, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_ISENCODERSEGON:
+                case ETestCaseVerb.IsBrightEncoderSegment:
                     {
                         vIsEncoderSegment(sender, true, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_ISENCODERSEGOFF:
+                case ETestCaseVerb.IsDarkEncoderSegment:
                     {
                         vIsEncoderSegment(sender, false, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_ISLED:
+                case ETestCaseVerb.IsLed:
                     {
                         vIsLed(sender, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_PRESS:
+                case ETestCaseVerb.PressAndHold:
                     {
                         vPressOrRelease(sender, 1, ExecuteEventArgs);
                         break;
                     }
 
-                case ETestCaseVerb.E_RELEASE:
+                case ETestCaseVerb.Release:
                     {
                         vPressOrRelease(sender, 0, ExecuteEventArgs);
                         break;
@@ -504,10 +504,10 @@ namespace VirtualExpression.ViewModels
         {
             // Output goes in this order: LED colours, fader values, encoder segments, then fader
             // glow. Each goes into its own list.
-            vBuildColorMsgs(DiffMsgsEventArgs.SnapShot.m_dictLEDStatus, DiffMsgsEventArgs.DiffStatusMsgs.m_LiLEDStatus, EStatusMsgs.E_STATUS_LED);
+            vBuildColorMsgs(DiffMsgsEventArgs.SnapShot.m_dictLEDStatus, DiffMsgsEventArgs.DiffStatusMsgs.m_LiLEDStatus, EStatusMsgs.E_SWITCH_STATUS_MSGS);
             vBuildFaderMsgs(DiffMsgsEventArgs.SnapShot.m_dictFaderStatus, DiffMsgsEventArgs.DiffStatusMsgs.m_LiFaderStatus);
             vBuildEncoderMsgs(DiffMsgsEventArgs.SnapShot.m_dictEncoderStatus, DiffMsgsEventArgs.DiffStatusMsgs.m_LiEncoderStatus);
-            vBuildColorMsgs(DiffMsgsEventArgs.SnapShot.m_dictFaderGlowStatus, DiffMsgsEventArgs.DiffStatusMsgs.m_LiFaderGlowStatus, EStatusMsgs.E_STATUS_FADER_GLOW);
+            vBuildColorMsgs(DiffMsgsEventArgs.SnapShot.m_dictFaderGlowStatus, DiffMsgsEventArgs.DiffStatusMsgs.m_LiFaderGlowStatus, EStatusMsgs.E_FADERGLOW_STATUS_MSGS);
 
         }
         #endregion

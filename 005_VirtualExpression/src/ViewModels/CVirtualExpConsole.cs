@@ -36,11 +36,11 @@ internal class CVirtualExpConsole : VCommonConsoleLib.Interfaces.IConsoleFactory
 		{
 		switch (eConsoleVariant)
 			{
-			case EConsoleVariant.HUN_14_Fader:
+			case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_16:
 				return 14;
-			case EConsoleVariant.HUN_22_Fader:
+			case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_24:
 				return 22;
-			case EConsoleVariant.HUN_30_Fader:
+			case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_32:
 				return 30;
 			// An unknown variant gives zero layer faders instead of throwing.
 			default:
