@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using VCommonConsoleLib.Interfaces;
 using VirtualExpression.Models;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using Caliburn.Micro;
 
 namespace VirtualExpression.Views
