@@ -35,7 +35,7 @@ namespace VirtualExpression.Tests
             };
             Dictionary<EStageRackCardID, CStageBoxCardInfo> dictCards = dictCatalogue();
 
-            Assert.Empty(arrMenuCards.Where(eCard => !dictCards.ContainsKey(eCard) || string.IsNullOrEmpty(dictCards[eCard].CardName)));
+            Assert.All(arrMenuCards, eCard => Assert.True(dictCards.ContainsKey(eCard) && !string.IsNullOrEmpty(dictCards[eCard].CardName), eCard.ToString()));
         }
 
         [Fact]
