@@ -50,11 +50,6 @@ namespace VirtualUserControlLib.ViewModels
         /* Parameterized constructtor */ 
         public CReportCrashViewModel(SolidColorBrush scbBackGrndColor, SolidColorBrush scbTextBoxBackGrnColor)
         {
-            // Binding attaches the view and sets m_wndCrashReport, so the window exists as soon as
-            // construction finishes.
-            UIElement formViewElement = ViewLocator.LocateForModel(this, null, null);
-            ViewModelBinder.Bind(this, formViewElement, null);
-
             m_strCrashReportContent = string.Empty;
 
             // A null brush falls back to dark gray (63,63,63); the text box below falls back to a
@@ -69,6 +64,11 @@ namespace VirtualUserControlLib.ViewModels
             }else{
                 m_scbTextBackGrndColor = scbTextBoxBackGrnColor;
             }
+
+            // Binding comes last, so the view reads the brushes set above; it attaches the view and
+            // sets m_wndCrashReport, so the window exists as soon as construction finishes.
+            UIElement formViewElement = ViewLocator.LocateForModel(this, null, null);
+            ViewModelBinder.Bind(this, formViewElement, null);
         }
         protected override void OnViewAttached(object view, object context)
         {

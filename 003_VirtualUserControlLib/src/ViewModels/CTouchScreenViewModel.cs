@@ -73,12 +73,6 @@ namespace VirtualUserControlLib.ViewModels
                 BitmapImage imgLexPanel, SolidColorBrush scbTouchScreenWndBackGrnd,
                 Color GradientColor1, Color GradientColor0)
         {
-            //Associate View with ViewModel for the Touch Screen Window
-            var panelView = ViewLocator.LocateForModel(this, null, null);
-            // Binding runs before any field is set, so OnViewAttached may run while the buttons
-            // and adjusters are still null; it only reads the view, not these fields.
-            ViewModelBinder.Bind(this, panelView, null);
-
             //Instantiate all Buttons on Touch Screen Window
 
             m_cMENUButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_NONE,
@@ -158,6 +152,12 @@ namespace VirtualUserControlLib.ViewModels
             // This constructor leaves m_IsLexEncoderVisible at its default value, unlike the other
             // overload, which sets it to Visible.
             m_TouchWindowVisibility = Visibility.Hidden;
+
+            //Associate View with ViewModel for the Touch Screen Window
+            // Binding runs after every field is set, so the view's bindings read the buttons,
+            // adjusters, image, brush and the hidden state; OnViewAttached only reads the view.
+            var panelView = ViewLocator.LocateForModel(this, null, null);
+            ViewModelBinder.Bind(this, panelView, null);
         }
         //overloaded Constructor
         public CTouchScreenViewModel(String strMenuCaption, int nMenuTag,
@@ -170,10 +170,6 @@ namespace VirtualUserControlLib.ViewModels
                         int nRotaryKnobTag, int nRotartyAdjusterTag,
                         BitmapImage imgLexPanel, SolidColorBrush scbTouchScreenWndBackGrnd)
         {
-            //Associate View with ViewModel for the Touch Screen Window
-            var panelView = ViewLocator.LocateForModel(this, null, null);
-            ViewModelBinder.Bind(this, panelView, null);
-
             //Instantiate all Buttons on Touch Screen Window
 
             m_cMENUButton = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_NONE,
@@ -247,6 +243,10 @@ namespace VirtualUserControlLib.ViewModels
 
             // The encoders start visible here; vSetLexEncoderVisibility can change this later.
             m_IsLexEncoderVisible = Visibility.Visible;
+
+            //Associate View with ViewModel for the Touch Screen Window
+            var panelView = ViewLocator.LocateForModel(this, null, null);
+            ViewModelBinder.Bind(this, panelView, null);
         }
         #endregion
 
