@@ -135,8 +135,10 @@ namespace VirtualExpression.ViewModels
 			m_cTouchWindow.RaiseTouchControlEvent += new EventHandler(OnWinFormHostKeyEvnt);
 			m_cTouchWindow.RaiseTextInputEvent += new EventHandler(OnWinFormHostTextEvnt);
 			m_cTouchWindow.RaiseMouseEvent += new MouseWheelEventHandler(OnMouseWheelEvent);
+			m_cTouchWindow.RaiseWndClosedEvent += new EventHandler(vOnTouchScreenClosed);
 
 			m_cMENUButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
+			m_cAPPLYButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
 			m_cLEXButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
 			m_cCueListButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
 			m_cStoreButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
@@ -174,8 +176,8 @@ namespace VirtualExpression.ViewModels
 
 		/// <summary>
 		/// Matches on touch window tags, then mirrors the colour onto the surface button of the
-		/// same label. Ids that match nothing are ignored. APPLY has no ribbon flag, and LEX also
-		/// enables all five adjusters.
+		/// same label. Ids that match nothing are ignored. APPLY has no ribbon flag, LEX also
+		/// enables all five adjusters, and the LEX taps are in the touch window only.
 		/// </summary>
 		public void vUpdateTouchScreenControls(int nControlID, int nColorIndex)
 		{
@@ -223,6 +225,16 @@ namespace VirtualExpression.ViewModels
 				LexButton.vUpdateElement(nColorIndex);
 				// Every LEX colour update enables the adjusters, whatever colour index arrives.
 				vEnableRotaryAdjuster(true);
+			}
+			else
+			{
+				foreach (CButtonViewModel cTapButton in new CButtonViewModel[] { TouchScreenWnd.Tap1Button, TouchScreenWnd.Tap2Button, TouchScreenWnd.Tap3Button, TouchScreenWnd.Tap4Button })
+				{
+					if (nControlID == cTapButton.ButtonTag)
+					{
+						cTapButton.vUpdateElement(nColorIndex);
+					}
+				}
 			}
 		}
 
@@ -472,7 +484,7 @@ namespace VirtualExpression.ViewModels
 		 * When TouchScreen window gets closed, storing whether the window gets Open or Close
 		 * and Position of window. This will be used when user restart the Application
 		 * * *******************************/
-		public void vOnTouchScreenClosed()
+		public void vOnTouchScreenClosed(object sender, EventArgs e)
 		{
 			// Only Visible is stored as 1; Hidden and Collapsed are both stored as 0.
 			Properties.Settings.Default.TouchScreenWindowState = TouchScreenWnd.TouchScreen.Visibility == Visibility.Visible ? 1 : 0;

@@ -55,7 +55,9 @@ namespace VirtualExpression.ViewModels
             m_cMasterGrpCntrl = new CMasterGroupViewModel();
             m_cSoloIndicatorsViewModel = new CSoloIndicatorsViewModel();
             m_cFaderSection = new CFaderSectionViewModel();
-            m_cControlSection = null;
+            // The control section takes the strips and master controls built just above.
+            m_cControlSection = new CControlFaderViewModel(FaderList, LRChannelONSwitch, LRChannelSELSwitch, FaderChannelLR,
+                                                           MONOChannelONSwitch, MONOChannelSELSwitch, FaderMONOSEL);
             // AboutWindow Initializion
             m_cAboutWindowViewModel = new CAboutWindowViewModel(EventLogger.AssemblyTitle, EventLogger.AssemblyCopyrightHolder, EventLogger.AssemblyVersion, EventLogger.DllVersion);
             // Documentation Window
@@ -85,6 +87,7 @@ namespace VirtualExpression.ViewModels
             vSetAltSwitchHandler();
             vSetClearGroupSwitchHandler();
             vSetMasterGroupSwitchhandler();
+            vSetControlSectionHandler();
             // This runs last, after the touch panel and all handlers are in place. With an
             // IStartComm that is not a CStartCommExp, no console is created.
             vCreateVirtualConsole(CVirtualConsoleInterface.IStartComms);
@@ -736,7 +739,7 @@ namespace VirtualExpression.ViewModels
         /// <param name="strExpectedFaderColor">Expected Color</param>
         /// <param name="strActualFaderColor">Actual Color</param>
         /// <returns>if success return true otherwise false</returns>
-        public bool VerifyFaderGlow(int nControlID, string strExpectedFaderColor, string strActualFaderColor)
+        public bool VerifyFaderGlow(int nControlID, string strExpectedFaderColor, out string strActualFaderColor)
         {
             bool bResult = false;
             DrawingBrush dbFaderGlow = ControlColorProperty.m_dbfad_OFF;
@@ -766,7 +769,7 @@ namespace VirtualExpression.ViewModels
         /// <param name="nExpectedFaderValue">Expected Slider Values</param>
         /// <param name="strActualFaderSlideVal">Actual Slider Values</param>
         /// <returns>if success return true otherwise false</returns>
-        public bool VerifyFaderValue(int nControlID, int nExpectedFaderValue, string strActualFaderSlideVal)
+        public bool VerifyFaderValue(int nControlID, int nExpectedFaderValue, out string strActualFaderSlideVal)
         {
             bool bResult = false;
             int nResult = 0;
@@ -824,7 +827,7 @@ namespace VirtualExpression.ViewModels
         /// <param name="strExpectedValue">Expected LED Color</param>
         /// <param name="strActualValue">Actual LED Color</param>
         /// <returns>if success return true otherwise false</returns>
-        public bool VerifyLed(int nControlID, TestHarnessLib.Common.ELedControlType eLedControlType, string strExpectedValue, string strActualValue)
+        public bool VerifyLed(int nControlID, TestHarnessLib.Common.ELedControlType eLedControlType, string strExpectedValue, out string strActualValue)
         {
             bool bResult = false;
             SolidColorBrush scbLedStatus = ControlColorProperty.m_scbColor_OFF;

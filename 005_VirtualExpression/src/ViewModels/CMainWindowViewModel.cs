@@ -448,17 +448,20 @@ namespace VirtualExpression.ViewModels
         public void vExecuteVerifyEvent(Object sender, CVerifyEventArgs VerifyEventArgs)
         {
             bool bResult = false;
+            string strActualValue;
             // The sender must be the CTestCaseStatement being run. Its TestStatus and ActualValue
             // are written back so the harness can read the result.
             CTestCaseStatement CurrentTestStatement = (CTestCaseStatement)sender;
             switch (VerifyEventArgs.ExecuteVerifyEvent)
             {
                 case EExecuteVerifyEvent.E_VERIFY_FADER_GLOW:
-                    bResult = CVirtualConsoleInterface.ExpressionForm.VerifyFaderGlow(VerifyEventArgs.ControlID, VerifyEventArgs.ColourData, CurrentTestStatement.ActualValue);
+                    bResult = CVirtualConsoleInterface.ExpressionForm.VerifyFaderGlow(VerifyEventArgs.ControlID, VerifyEventArgs.ColourData, out strActualValue);
+                    CurrentTestStatement.ActualValue = strActualValue;
                     CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.E_TEST_CASE_PASSED : ETestCaseStatus.E_TEST_CASE_FAILED;
                     break;
                 case EExecuteVerifyEvent.E_VERIFY_LED_COLOR:
-                    bResult = CVirtualConsoleInterface.ExpressionForm.VerifyLed(VerifyEventArgs.ControlID, VerifyEventArgs.LedControlType, VerifyEventArgs.ColourData, CurrentTestStatement.ActualValue);
+                    bResult = CVirtualConsoleInterface.ExpressionForm.VerifyLed(VerifyEventArgs.ControlID, VerifyEventArgs.LedControlType, VerifyEventArgs.ColourData, out strActualValue);
+                    CurrentTestStatement.ActualValue = strActualValue;
                     CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.E_TEST_CASE_PASSED : ETestCaseStatus.E_TEST_CASE_FAILED;
                     break;
                 case EExecuteVerifyEvent.E_VERIFY_ENCODER_SEGMENT:
@@ -469,7 +472,8 @@ namespace VirtualExpression.ViewModels
                     CurrentTestStatement.ActualValue = (bResult == true) ? ((VerifyEventArgs.LEDStatus == true) ? "ON" : "OFF") : ((VerifyEventArgs.LEDStatus == true) ? "OFF" : "ON");
                     break;
                 case EExecuteVerifyEvent.E_VERIFY_FADER_VALUE:
-                    bResult = CVirtualConsoleInterface.ExpressionForm.VerifyFaderValue(VerifyEventArgs.ControlID, VerifyEventArgs.FaderValue, CurrentTestStatement.ActualValue);
+                    bResult = CVirtualConsoleInterface.ExpressionForm.VerifyFaderValue(VerifyEventArgs.ControlID, VerifyEventArgs.FaderValue, out strActualValue);
+                    CurrentTestStatement.ActualValue = strActualValue;
                     CurrentTestStatement.TestStatus = (bResult == true) ? ETestCaseStatus.E_TEST_CASE_PASSED : ETestCaseStatus.E_TEST_CASE_FAILED;
                     break;
                 // This case drives a fader instead of checking it, so the statement's TestStatus

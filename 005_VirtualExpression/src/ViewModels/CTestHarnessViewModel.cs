@@ -390,7 +390,7 @@ namespace VirtualExpression.ViewModels
             string strControlID;
             // Index 0 gives the dark verb and index 1 the bright verb. Any other segment value
             // throws.
-            string[] strLEDVerifyString = { "IsDarkEncoder", "IsBrightEncoder" };
+            string[] strLEDVerifyString = { "IsDarkEncoderSegment ", "IsBrightEncoderSegment " };
             int nLedStatus;
 
             foreach (KeyValuePair<int, int[]> item in SnapShotEncoderDict)
