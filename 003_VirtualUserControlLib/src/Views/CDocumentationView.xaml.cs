@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows;
 
 namespace VirtualUserControlLib.Views
@@ -14,6 +15,15 @@ namespace VirtualUserControlLib.Views
         public CDocumentationView()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Closing only hides the window, so that the view model can show it again.
+        /// </summary>
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
         }
     }
 }
