@@ -164,6 +164,11 @@ namespace VirtualExpression.ViewModels
                     if (nControlID == element.ChannelFaderSEL.ButtonTag)
                     {
                         element.ChannelFaderSEL.vUpdateElement(nColorIndex);
+                        // A lit SEL is the selected strip, which the control section then shows.
+                        if (0 != nColorIndex)
+                        {
+                            cCtrlSectVM.vControlSectionApply(this.FaderLists.IndexOf(element));
+                        }
                         break;
                     }
                 }

@@ -90,6 +90,10 @@ namespace VirtualExpression.ViewModels
                 else if (nControlID == m_cLRChannelSELBtn.ButtonTag)
                 {
                     m_cLRChannelSELBtn.vUpdateElement(nColorIndex);
+                    if (0 != nColorIndex)
+                    {
+                        cCtrlSectVM.vControlSectionApply(30);
+                    }
                 }
                 else if (nControlID == m_cMONOChannelONBtn.ButtonTag)
                 {
@@ -98,6 +102,10 @@ namespace VirtualExpression.ViewModels
                 else if (nControlID == m_cMONOChannelSELBtn.ButtonTag)
                 {
                     m_cMONOChannelSELBtn.vUpdateElement(nColorIndex);
+                    if (0 != nColorIndex)
+                    {
+                        cCtrlSectVM.vControlSectionApply(31);
+                    }
                 }      
             }
             catch (Exception ex)
