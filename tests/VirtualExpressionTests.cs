@@ -29,6 +29,11 @@ namespace VirtualExpression.Tests
             Assert.Equal(EExpressionControlID.E_EXPRESSION_CONTROL_INVALID, cInterop.GetControlId(EExpressionResponseID.E_EXPRESSION_RESPONSE_LED_SCREEN_INDICATOR_SIP));
             Assert.Equal(EControlType.E_CONTROL_TYPE_LED_ONLY, cInterop.GetControlType(EExpressionResponseID.E_EXPRESSION_RESPONSE_LED_SCREEN_INDICATOR_SIP));
             Assert.Throws<KeyNotFoundException>(() => cInterop.GetControlId(EExpressionResponseID.E_EXPRESSION_RESPONSE_INVALID));
+            // The console reports every response at power-on; an unmapped one would be reported as an error.
+            for (EExpressionResponseID eResponse = 0; eResponse <= EExpressionResponseID.E_EXPRESSION_RESPONSE_FADER_MONO; eResponse++)
+            {
+                cInterop.GetControlType(eResponse);
+            }
         }
 
         /// <summary>

@@ -4,8 +4,10 @@
  * The real engine is a host that can't be had. This file only lets the project's code run: it has every
  * export that 005's CExpressionNativeMethods declares, with the same undecorated name and C signature
  * (cdecl, ANSI strings, 4-byte BOOL). It creates a console handle, keeps the handle, the touch-screen
- * window and the callback pointers it is given, and answers success. It runs no console, renders nothing
- * and never calls back.
+ * window and the callback pointers it is given, and answers success. It runs no console and renders
+ * nothing. Its one call back is the console's state at power-on: when the startup resumes, the long
+ * callback gets each response id that 005 maps (0 to E_EXPRESSION_RESPONSE_FADER_MONO, 278) once, with
+ * data 0 (lamps off, rings dark, faders down), so that the surface enables its controls.
  *
  * Here:    gcc -shared -fPIC -o ExpressionDLL.dll ExpressionDLL.c   (the tests project does this on build)
  * Windows: gcc -shared -o ExpressionDLL.dll ExpressionDLL.c         (MinGW), or
@@ -56,6 +58,9 @@ static CallbackFnStatus m_pfnStatus = 0;
 static CallbackFnStringEx m_pfnStringEx = 0;
 static CallbackFnUInt16Ex m_pfnUInt16Ex = 0;
 
+/* The last response id of 005's EExpressionResponseID that maps to a control (E_EXPRESSION_RESPONSE_FADER_MONO). */
+#define RESPONSE_ID_LAST 278
+
 /* Writes a new non-zero handle; 0 means success. */
 EXPORT uint16_t CreateVirtualConsoleInstance(uint64_t *phInstance, int32_t consoleType)
 {
@@ -82,9 +87,15 @@ EXPORT uint16_t errWaitForObjectsReady(uint64_t hConsoleInstance)
     return 0;
 }
 
+/* Reports the console's state at power-on through the long callback: every response id, with data 0. */
 EXPORT uint16_t errResumeConsoleInstanceStartup(uint64_t hConsoleInstance)
 {
+    int32_t nIndex;
     (void)hConsoleInstance;
+    for (nIndex = 0; (m_pfnUlong != 0) && (nIndex <= RESPONSE_ID_LAST); nIndex++)
+    {
+        m_pfnUlong(0, nIndex);
+    }
     return 0;
 }
 
