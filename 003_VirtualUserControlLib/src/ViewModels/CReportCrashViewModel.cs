@@ -106,9 +106,16 @@ namespace VirtualUserControlLib.ViewModels
         }
         public void vOnCloseCrashReporWnd(){
             // Unlike the other windows this one is closed, not hidden, so it cannot be shown
-            // again; listeners are told afterwards with null sender and args.
+            // again; its closing tells the listeners (vOnCrashReportWndClosing).
             CrashReportWnd.Close();
-            if (RaiseCloseEvent != null){ RaiseCloseEvent(null, null); }
+        }
+        /// <summary>
+        /// Closing by the Close button or the title-bar X: listeners are told with null sender and
+        /// args, and end the program. A window never shown is closed by the program's exit, and
+        /// tells no one.
+        /// </summary>
+        public void vOnCrashReportWndClosing(){
+            if (CrashReportWnd.IsVisible && RaiseCloseEvent != null){ RaiseCloseEvent(null, null); }
         }
     }
 }
