@@ -64,6 +64,7 @@ namespace IOModuleLib.ViewModels
             m_bCancelling = false;
             m_bColoursSaved = false;
             m_bDirty = false;
+            m_bIsTextReadOnly = true;
             m_scbBackground = scbTextBoxBackGrnd;
             m_scbForeground = scbTextBoxForeGrnd;
             
