@@ -17,8 +17,7 @@ namespace Caliburn.Micro
     /// <summary>
     /// Message.Attach="[Event E] = [Action M(args)]" (or "[E] = [M(args)]", several separated by ';'):
     /// on event E of the element, calls method M of the element's DataContext. An argument is
-    /// $source (the sender), $eventargs, $datacontext, $this (the element), or a literal converted
-    /// to the parameter type.
+    /// $source (the sender), $eventargs, or a literal converted to the parameter type.
     /// </summary>
     public static class Message
     {
@@ -40,12 +39,6 @@ namespace Caliburn.Micro
         public static void SetAttach(DependencyObject d, string attachText)
         {
             d.SetValue(AttachProperty, attachText);
-        }
-
-        /// <summary> Gets the messages of an element </summary>
-        public static string GetAttach(DependencyObject d)
-        {
-            return (string)d.GetValue(AttachProperty);
         }
 
         #endregion
@@ -112,8 +105,6 @@ namespace Caliburn.Micro
                 {
                     case "$source": arrValues[nIndex] = sender; break;
                     case "$eventargs": arrValues[nIndex] = eventArgs; break;
-                    case "$datacontext": arrValues[nIndex] = target; break;
-                    case "$this": arrValues[nIndex] = element; break;
                     default:
                         Type type = arrParameters[nIndex].ParameterType;
                         strArgument = strArgument.Trim('\'', '"');

@@ -19,16 +19,14 @@ namespace Caliburn.Micro
     public class WindowManager : IWindowManager
     {
         /// <summary>
-        /// Locates the view of the model, wraps it in a Window if it is not one, binds and shows it.
+        /// Locates the view of the model (a Window), binds and shows it.
         /// </summary>
         /// <param name="rootModel">the view model</param>
         public void ShowWindow(object rootModel)
         {
             UIElement view = ViewLocator.LocateForModel(rootModel, null, null);
             ViewModelBinder.Bind(rootModel, view, null);
-
-            Window window = view as Window ?? new Window { Content = view, SizeToContent = SizeToContent.WidthAndHeight };
-            window.Show();
+            ((Window)view).Show();
         }
     }
 }

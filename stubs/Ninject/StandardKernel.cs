@@ -27,8 +27,7 @@ namespace Ninject
 
     /// <summary>
     /// Builds objects through their public constructor with the most parameters, each parameter
-    /// resolved the same way; keeps one instance per singleton binding; builds an unbound
-    /// concrete class itself.
+    /// resolved the same way; keeps one instance per singleton binding.
     /// </summary>
     public class StandardKernel : IKernel
     {
@@ -66,10 +65,6 @@ namespace Ninject
             if (cBinding != null)
             {
                 return objResolve(cBinding);
-            }
-            if (service.IsClass && !service.IsAbstract)
-            {
-                return objBuild(service);
             }
             throw new InvalidOperationException("No binding for " + service.FullName);
         }
@@ -138,14 +133,13 @@ namespace Ninject
     }
 
     /// <summary>
-    /// One binding: a service, its implementation, its scope and name.
+    /// One binding: a service, its implementation and its scope.
     /// </summary>
     internal class CBinding
     {
         public Type Service;
         public Type Implementation;
         public bool bSingleton;
-        public string strName;
         public object Instance;
     }
 
@@ -175,10 +169,9 @@ namespace Ninject
             return this;
         }
 
-        /// <summary> The binding's name </summary>
+        /// <summary> The binding's name, which nothing here reads </summary>
         public BindingBuilder<T> Named(string name)
         {
-            m_cBinding.strName = name;
             return this;
         }
     }

@@ -188,22 +188,15 @@ namespace System.Windows.Interactivity
     }
 
     /// <summary>
-    /// A behavior attached to an element.
+    /// A behavior attached to an element. Nothing here derives from it: CRoutedEventTrigger only
+    /// tests for it and reads its AssociatedObject through IAttachedObject.
     /// </summary>
     public abstract class Behavior : Freezable, IAttachedObject
     {
         /// <summary> The element it is attached to </summary>
-        public DependencyObject AssociatedObject { get; private set; }
+        public abstract DependencyObject AssociatedObject { get; }
 
         /// <summary> Attaches it to an element </summary>
-        public void Attach(DependencyObject dependencyObject)
-        {
-            AssociatedObject = dependencyObject;
-        }
-
-        protected override Freezable CreateInstanceCore()
-        {
-            return (Freezable)Activator.CreateInstance(GetType());
-        }
+        public abstract void Attach(DependencyObject dependencyObject);
     }
 }

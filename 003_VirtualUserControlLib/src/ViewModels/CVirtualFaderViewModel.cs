@@ -53,11 +53,6 @@ namespace VirtualUserControlLib.ViewModels
         /// </summary>
         private DropShadowEffect m_dseFaderEffect;
 
-        /// <summary>
-        /// /Fader Cap Image.
-        /// </summary>
-        private BitmapImage m_imgFaderCap;
-
         #endregion
 
         #region Events
@@ -88,7 +83,7 @@ namespace VirtualUserControlLib.ViewModels
         /// <param name="stFaderStyle">/Slider Style.</param>
         /// <param name="dbFaderFillColor">/Glow Brush.</param>
         /// <param name="dseFaderEffectColor">/Glow Effect.</param>
-        /// <param name="imgFaderCap">/Cap Image.</param>
+        /// <param name="imgFaderCap">/Cap Image (no view shows it).</param>
         public CVirtualFaderViewModel(int nFaderTag, Style stFaderStyle, DrawingBrush dbFaderFillColor,
                                       DropShadowEffect dseFaderEffectColor, BitmapImage imgFaderCap)
         {
@@ -96,7 +91,6 @@ namespace VirtualUserControlLib.ViewModels
             m_stFaderStyle = stFaderStyle;
             m_dbFaderBackGround = dbFaderFillColor;
             m_dseFaderEffect = dseFaderEffectColor;
-            m_imgFaderCap = imgFaderCap;
             m_bGEQBand = false;
         }
 
@@ -267,14 +261,6 @@ namespace VirtualUserControlLib.ViewModels
         public Style FaderStyle
         {
             get { return m_stFaderStyle; }
-        }
-
-        /// <summary>
-        /// Gets the fader cap image (for the slider style's thumb).
-        /// </summary>
-        public BitmapImage FaderCap
-        {
-            get { return m_imgFaderCap; }
         }
 
         #endregion
