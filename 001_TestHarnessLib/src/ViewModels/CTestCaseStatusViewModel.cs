@@ -4,9 +4,11 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using System.Windows.Threading;
 using TestHarnessLib.Common;
 using TestHarnessLib.Events;
 using TestHarnessLib.Models;
@@ -41,6 +43,11 @@ namespace TestHarnessLib.ViewModels
         /// Observable collection to display test case status in UI
         /// </summary>
         private ObservableCollection<string> m_ocTestCaseStatus;
+
+        /// <summary>
+        /// Observable collection to display the lines of the test case file being run in UI
+        /// </summary>
+        private ObservableCollection<string> m_ocTestCaseInfo;
 
         /// <summary>
         /// Flag to enable SaveDiff button
@@ -94,6 +101,23 @@ namespace TestHarnessLib.ViewModels
             {
                 m_ocTestCaseStatus = value;
                 this.OnPropertyChanged("TestCaseOutputList");
+            }
+        }
+
+        /// <summary>
+        /// Property to hold the lines of the test case file being run, one row each as written,
+        /// and raise notification for UI update
+        /// </summary>
+        public ObservableCollection<string> TestCaseInfo
+        {
+            get
+            {
+                return m_ocTestCaseInfo;
+            }
+            private set
+            {
+                m_ocTestCaseInfo = value;
+                this.OnPropertyChanged("TestCaseInfo");
             }
         }
 
@@ -692,6 +716,14 @@ namespace TestHarnessLib.ViewModels
         {
             // Set file name displed on TestHarness UI
             this.TextFileName = StringEventArgs.StringMessage;
+
+            // Raised on the execution thread: the file's lines, as written, replace the previous
+            // file's on the UI thread, queued like the log lines so they come before its log.
+            string[] arrLines = File.ReadAllLines(CommonData.TEST_NODE_FILE_PATH + @"\" + StringEventArgs.StringMessage);
+            Application.Current.Dispatcher.BeginInvoke((ThreadStart)delegate
+            {
+                this.TestCaseInfo = new ObservableCollection<string>(arrLines);
+            }, DispatcherPriority.Normal, null);
         }
         #endregion
     }
