@@ -669,8 +669,10 @@ namespace VirtualExpression.ViewModels
         private SolidColorBrush GetSELSwitchLed(int nControlID)
         {
             SolidColorBrush scbLedStatus = ControlColorProperty.m_scbColor_OFF;
-            // The split is the same as for ON: LR and MONO are read from the master group.
-            if (CVerifyVTHResultData.Instance.CheckControlIsLRMono(nControlID) == true)
+            // LR and MONO SEL (155 and 156) are read from the master group. CheckControlIsLRMono
+            // knows only the ON ids, so the SEL ids are named here.
+            if (((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_LR == nControlID)
+                || ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_MONO == nControlID))
             {
                 scbLedStatus = m_cMasterGrpCntrl.GetSwitchLed(nControlID);
             }
