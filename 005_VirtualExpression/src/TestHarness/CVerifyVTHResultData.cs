@@ -225,9 +225,12 @@ namespace VirtualExpression.TestHarness
         public bool CheckControlIsLRMono(int nControlID)
         {
             bool bMono = false;
-            // 123 and 124 are the last two IDs of the ON switch range, 93 to 124.
+            // LR and MONO: 123 and 124 end the ON switch range (93 to 124), 155 and 156 the SEL
+            // range (125 to 156).
             if(   (123 == nControlID)
-                ||(124 == nControlID))
+                ||(124 == nControlID)
+                ||(155 == nControlID)
+                ||(156 == nControlID))
             {
                 bMono = true;
             }

@@ -669,10 +669,8 @@ namespace VirtualExpression.ViewModels
         private SolidColorBrush GetSELSwitchLed(int nControlID)
         {
             SolidColorBrush scbLedStatus = ControlColorProperty.m_scbColor_OFF;
-            // LR and MONO SEL (155 and 156) are read from the master group. CheckControlIsLRMono
-            // knows only the ON ids, so the SEL ids are named here.
-            if (((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_LR == nControlID)
-                || ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_MONO == nControlID))
+            // The split is the same as for ON: LR and MONO are read from the master group.
+            if (CVerifyVTHResultData.Instance.CheckControlIsLRMono(nControlID) == true)
             {
                 scbLedStatus = m_cMasterGrpCntrl.GetSwitchLed(nControlID);
             }
