@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using TestHarnessLib.Common;
 using TestHarnessLib.Models;
 using TestHarnessLib.ViewModels;
@@ -73,7 +75,8 @@ namespace VirtualExpression.Tests
     }
 
     /// <summary>
-    /// 001: the log and report writers.
+    /// 001: the log and report writers, and what the end of a run writes to the log (the log is
+    /// one shared file, so these run one after another).
     /// </summary>
     public class TestHarnessLibWriterTests
     {
@@ -102,6 +105,31 @@ namespace VirtualExpression.Tests
             CTestCaseReportViewer.LogInstance.vUpdateReport("dropped");
 
             Assert.Equal(new[] { "title", "A(a.txt ) : PASSED", "B(b.txt ) : FAILED" }, File.ReadAllLines(strPath));
+            File.Delete(strPath);
+        }
+
+        /// <summary>
+        /// A run that throws still ends the run, and its error reaches the log and the status pane.
+        /// </summary>
+        [Fact]
+        public void Execute_ARunThatThrowsLogsItsError()
+        {
+            string strPath = Path.GetTempFileName();
+            CTestExecuteViewModel cExecute = new CTestExecuteViewModel();
+            List<string> listStatus = new List<string>();
+            ManualResetEvent evtCompleted = new ManualResetEvent(false);
+            cExecute.RaiseFileNameDisplay += (sender, args) => { throw new InvalidOperationException("no display"); };
+            cExecute.RaiseStatusUpdateEvent += (sender, args) => listStatus.Add(args.StringMessage);
+            cExecute.RaiseTestExecuteCompleteEvent += (sender, args) => evtCompleted.Set();
+            stTestCaseQueue stQueue = new stTestCaseQueue { m_strFileName = "a.txt", m_queTestCaseStatement = new Queue<CTestCaseStatement>() };
+            CTestCaseLogViewer.LogInstance.vInstantiateLogFile(strPath);
+
+            cExecute.vExecuteTestCases(new List<stTestCaseQueue> { stQueue, stQueue });
+
+            Assert.True(evtCompleted.WaitOne(10000));
+            CTestCaseLogViewer.LogInstance.vClearLog();
+            Assert.Contains(File.ReadAllLines(strPath), strLine => strLine.Contains("no display"));
+            Assert.Contains(listStatus, strLine => strLine.Contains("no display"));
             File.Delete(strPath);
         }
     }

@@ -244,21 +244,22 @@ namespace TestHarnessLib.ViewModels
 						{
 							int qouteIdx = strLeft.IndexOf ( "\"", 1, strLeft.Length - 1 ) ;
 							// A quote preceded by a backslash does not end the word, and the
-							// backslash stays in it.
-							while ( '\\' == strLeft [qouteIdx - 1] )
+							// backslash stays in it. A quote that is never closed takes the rest
+							// of the line.
+							while ( -1 != qouteIdx && '\\' == strLeft [qouteIdx - 1] )
 							{
 								qouteIdx = strLeft.IndexOf ( "\"", qouteIdx + 1, strLeft.Length - qouteIdx - 1 ) ;
 							}
-							nIndex = qouteIdx + 1 ;
+							nIndex = ( -1 == qouteIdx ) ? strLeft.Length : qouteIdx + 1 ;
 						}
 						if ( '\'' == strLeft [0] )
 						{
 							int qouteIdx = strLeft.IndexOf ( "'", 1, strLeft.Length - 1 ) ;
-							while ( '\\' == strLeft [qouteIdx - 1] )
+							while ( -1 != qouteIdx && '\\' == strLeft [qouteIdx - 1] )
 							{
 								qouteIdx = strLeft.IndexOf ( "'", qouteIdx + 1, strLeft.Length - qouteIdx - 1 ) ;
 							}
-							nIndex = qouteIdx + 1 ;
+							nIndex = ( -1 == qouteIdx ) ? strLeft.Length : qouteIdx + 1 ;
 						}
 						string strRight = strLeft.Substring ( 0, nIndex ) ;
 						int nRightLen = nLen - nIndex ;

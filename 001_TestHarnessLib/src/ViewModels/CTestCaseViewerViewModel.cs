@@ -143,10 +143,11 @@ namespace TestHarnessLib.ViewModels
             // re-enable the play button, if Stop button is not clicked during the trees' load
             // or else enable the play button once after the tree load is completed
             IsPlayEnable = (!CTestNodeViewModel.StopLoadingTree) ? bEnableState : !bEnableState;
-            // Stop is always the inverse of bEnableState, so (false, false) at play start turns
-            // stop on, and (true, true) at run end turns play and check-failed on and stop off.
-            // While StopLoadingTree is set, play also takes the inverse.
-            IsStopEnabled = !bEnableState;
+            // Stop is the inverse of bEnableState while a run is on, so (false, false) at play
+            // start turns stop on, and (true, true) at run end turns play and check-failed on and
+            // stop off. A tree that fails to load leaves stop off. While StopLoadingTree is set,
+            // play also takes the inverse.
+            IsStopEnabled = !bEnableState && IsTestRunning;
             IsCheckFailedEnabled = bCheckFailedEnableState;
         }
 

@@ -315,6 +315,10 @@ namespace TestHarnessLib.ViewModels
             strLogMessage = cTestCaseStatement.Action.ToString();
             switch(cTestCaseStatement.Action)
             {
+                // Comments and blank lines test nothing, so they leave no result in the log.
+                case ETestCaseVerb.Comment:
+                case ETestCaseVerb.Blank:
+                    return;
                 case ETestCaseVerb.IsGlow:
                 case ETestCaseVerb.IsLed:
                     strLogMessage += "\n Expected Value : " + cTestCaseStatement.RawData;
@@ -483,11 +487,24 @@ namespace TestHarnessLib.ViewModels
         }
 
         /// <summary>
-        /// Raised with null sender and arguments once DoWork has finished, including after a stop.
+        /// Raised with null sender and arguments once DoWork has finished, including after a stop
+        /// and after an error, which is first logged and shown.
         /// </summary>
         public void BackgroundExecute_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs runWorkerCompletedEventArgs)
         {
-            // fire to the ui to inform that all test cases are executed.
+            // An error ended the run early, so the files after it never ran. This runs on the
+            // thread that started the run, so the status is raised directly.
+            if (null != runWorkerCompletedEventArgs.Error)
+            {
+                string strMessage = "Test execution stopped on an error : " + runWorkerCompletedEventArgs.Error.Message;
+                CTestCaseLogViewer.LogInstance.vPerformLogging(strMessage);
+                if (null != RaiseStatusUpdateEvent)
+                {
+                    RaiseStatusUpdateEvent(null, new CStringEventArgs(strMessage));
+                }
+            }
+
+            // fire to the ui to inform that the run has ended.
             if (null != RaiseTestExecuteCompleteEvent)
             {
                 RaiseTestExecuteCompleteEvent(null, null);
