@@ -94,7 +94,7 @@ namespace IOModuleLib.ViewModels
 
         /// <summary>
         /// This is a static slot index shared across instances. It is changed only by list box
-        /// selection and read by the range getters, range clicks and stage box string updates.
+        /// selection and read by the range getters and range clicks.
         /// </summary>
         public static int CurrentIndex
         {
@@ -558,7 +558,7 @@ namespace IOModuleLib.ViewModels
         /// This handles string state messages. Per-slot name and description updates are dropped
         /// when the index is at or past the slot count. Default-name messages ignore the index and
         /// replace the shared static default. Stage box name and description messages go to the
-        /// currently selected slot, not args.Index.
+        /// stage box of the slot that args.Index names, under the same bound.
         /// </summary>
         public void vProcessStringExData(CStringExEventEventArgs args)
         {
@@ -658,13 +658,19 @@ namespace IOModuleLib.ViewModels
                     break;
 
                 case VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_SHORT_NAME:
-                    // The stage box target is CurrentIndex, so these messages land on whichever
-                    // slot the user has selected when they arrive.
-                    MADICardStageBox[CurrentIndex].StageBoxName.EditBoxText = args.Data;
+                    if( m_nCardSlots <= ( int) args.Index )
+                    {
+                        break;
+                    }
+                    MADICardStageBox[args.Index].StageBoxName.EditBoxText = args.Data;
                     break;
 
                 case VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_DESCRIPTION:
-                    MADICardStageBox[CurrentIndex].StageBoxDesc.EditBoxText = args.Data;
+                    if( m_nCardSlots <= ( int) args.Index )
+                    {
+                        break;
+                    }
+                    MADICardStageBox[args.Index].StageBoxDesc.EditBoxText = args.Data;
                     break;
 
                 // These state variables come as numeric messages and are handled in
@@ -796,18 +802,18 @@ namespace IOModuleLib.ViewModels
         }
         
         /// <summary>
-        /// Only a ListBox sender is handled. Re-selecting the current entry does nothing. After a
-        /// change, every slot refreshes its selection state, then bindings that depend on
-        /// CurrentIndex are re-notified.
+        /// Only a ListBox sender is handled. Re-selecting the current entry does nothing, and a
+        /// cleared selection keeps the current slot. After a change, every slot refreshes its
+        /// selection state, then bindings that depend on CurrentIndex are re-notified.
         /// </summary>
         public void vOnExpansionCardSelection(object sender)
         {
             if (sender as ListBox != null)
             {
-                if( CurrentIndex != ( ( ListBox ) sender ).SelectedIndex )
+                // SelectedIndex is -1 when the list box selection is cleared; that is no slot
+                // to index the slot array with.
+                if( -1 != ( ( ListBox ) sender ).SelectedIndex && CurrentIndex != ( ( ListBox ) sender ).SelectedIndex )
                 {
-                    // SelectedIndex can be -1 when the list box selection is cleared. That value
-                    // becomes CurrentIndex and is used to index the slot array.
                     CurrentIndex = ( (ListBox) sender ).SelectedIndex;
                     for( int nSlotIndex = 0 ; nSlotIndex < m_nCardSlots ; nSlotIndex++ )
                     {

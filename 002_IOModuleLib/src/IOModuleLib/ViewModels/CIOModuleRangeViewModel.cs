@@ -16,10 +16,9 @@ namespace IOModuleLib.ViewModels
         {
             m_bRangeChecked = bRangeBoxChecked;
             m_bRangeEnabled = bRangeEnabled;
-            // These are set through the fields, so the cursor starts as Arrow even when
-            // bRangeEnabled is true. Only the RangeEnabled setter switches it to Hand, and the
-            // constructor raises no PropertyChanged.
-            m_RangeCursor = Cursors.Arrow;
+            // These are set through the fields, so the constructor raises no PropertyChanged. The
+            // cursor follows bRangeEnabled as the RangeEnabled setter makes it: Hand when enabled.
+            m_RangeCursor = m_bRangeEnabled ? Cursors.Hand : Cursors.Arrow;
             m_nRangeIndex = nRangeIndex;
         }
 
