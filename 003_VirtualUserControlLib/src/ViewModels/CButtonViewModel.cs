@@ -91,6 +91,18 @@ namespace VirtualUserControlLib.ViewModels
         public event EventHandler RaiseOnMouseButtonEvnt;
 
         /// <summary>
+        /// The held tag and shift flag are static and shared by every button, so they are set once
+        /// here; building a button later leaves a held button held.
+        /// </summary>
+        static CButtonViewModel()
+        {
+            m_bKeyBoardShiftPressed = false;
+
+            // initial is -1
+            m_nHeldButtonTag = -1;
+        }
+
+        /// <summary>
         /// /Initializes a new instance of the<see cref="CButtonViewModel"/> class.
         /// </summary>
         /// <param name="eFirstBtnclr">/Button first color.</param>
@@ -107,13 +119,6 @@ namespace VirtualUserControlLib.ViewModels
 
             // Set Default Text Size
             m_nTextSize = 7d;
-
-            // These two fields are static and shared by every button, so constructing any button
-            // clears the shift flag and releases whatever button is held.
-            m_bKeyBoardShiftPressed = false;
-
-            // initial is -1
-            m_nHeldButtonTag = -1;
 
             // Check for second Btn State Color Added
             if (eSecondColor != eButtonColor.E_COL_NONE)
@@ -161,7 +166,7 @@ namespace VirtualUserControlLib.ViewModels
         public static int ButtonHeldID
         {
             // Shared by all buttons; -1 means no button is held. Shown code sets it only in the
-            // constructor, on a shift release and through this setter.
+            // static constructor, on a shift release and through this setter.
             get
             {
                 return m_nHeldButtonTag;
@@ -180,7 +185,7 @@ namespace VirtualUserControlLib.ViewModels
         /// </value>
         public static bool IsShiftKeyPressed
         {
-            // Shared by all buttons and reset to false by every button constructor.
+            // Shared by all buttons; false until set.
             get { return m_bKeyBoardShiftPressed; }
             set
             {

@@ -121,9 +121,8 @@ namespace VirtualUserControlLib.ViewModels
        {
            if (m_bAdjusterEnable == true)
            {
-               // The pressed state is set for both the Ctrl-click path and the drag path. Only the
-               // drag path captures the mouse and records a start point.
-               m_bMouseDown = true;
+               // Only the drag path sets the pressed state, captures the mouse and records a start
+               // point, so moves after a Ctrl-click send no steps.
                //Mouse control for inc/dec
                if (Keyboard.IsKeyDown(Key.LeftCtrl))
                {
@@ -135,6 +134,7 @@ namespace VirtualUserControlLib.ViewModels
                }
                else if (e.LeftButton == MouseButtonState.Pressed)
                {
+                   m_bMouseDown = true;
                    elem.CaptureMouse();
                    m_pStartPoint = e.GetPosition(elem);
                }
