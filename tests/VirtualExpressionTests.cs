@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using nsVirtualApiExpression;
+using VirtualExpression.Common;
 using VCommonConsoleLib.Common;
 using VirtualExpression.Models;
 using Xunit;
@@ -7,7 +10,7 @@ using Xunit;
 namespace VirtualExpression.Tests
 {
     /// <summary>
-    /// 005: the console response table and the test-script object paths. CValidateTHControls does
+    /// 005: the console response table, the test-script object paths and the version reader. CValidateTHControls does
     /// not load under Mono: it reads CVirtualConsoleInterface, whose statics are WPF windows.
     /// </summary>
     public class VirtualExpressionTests
@@ -72,6 +75,26 @@ namespace VirtualExpression.Tests
             Assert.Equal(EExpressionControlID.E_EXPRESSION_CONTROL_INVALID, cMapping.GetControlID(null));
             Assert.Equal(65535, (int)cMapping.GetResponseID(@"Coordinator\UI\FaderBay\Slot05\Fader"));
             Assert.Equal(string.Empty, cMapping.GetObjectID(EExpressionControlID.E_EXPRESSION_CONTROL_INVALID));
+        }
+
+        /// <summary>
+        /// The versions come from the program's folder (here the test output, which holds
+        /// VirtualExpression.exe and the engine stand-in), whatever the working directory is.
+        /// </summary>
+        [Fact]
+        public void EventLogger_ReadsTheVersionsInTheProgramFolder()
+        {
+            string strWorkingDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try
+            {
+                Assert.False(string.IsNullOrEmpty(EventLogger.AssemblyVersion));
+                Assert.Contains(" : Ver. ", EventLogger.DllVersion);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = strWorkingDirectory;
+            }
         }
     }
 }

@@ -75,16 +75,16 @@ namespace VirtualExpression.Common
 			{
 				case EComponent.VirtualSi:
 					{
-						// The path is built from Environment.CurrentDirectory, so the result
-						// depends on the working directory. FileVersionInfo.GetVersionInfo throws
+						// The path is built from the folder of this assembly, VirtualExpression.exe,
+						// whatever the working directory. FileVersionInfo.GetVersionInfo throws
 						// FileNotFoundException when the file is absent there.
-						FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(Environment.CurrentDirectory + m_str_APPLICATION_FILE_PATH);
+						FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + m_str_APPLICATION_FILE_PATH);
 						m_strAssemblyFileVersion = String.Format("{0}", myFileVersionInfo.FileVersion);
 					}
 					break;
 				case EComponent.ExpressionDLL:
 					{
-						FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(Environment.CurrentDirectory + m_str_DLL_FILE_PATH);
+						FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + m_str_DLL_FILE_PATH);
 						m_strDllFileVersion = String.Format("{0} : Ver. {1}.{2}.{3}", myFileVersionInfo.ProductName, myFileVersionInfo.FileMajorPart, myFileVersionInfo.FileMinorPart, myFileVersionInfo.FileBuildPart);
 					}
 					break;

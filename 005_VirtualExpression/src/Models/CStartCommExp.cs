@@ -32,51 +32,58 @@ namespace VirtualExpression.Models
                     nErrorCode = CExpressionNativeMethods.CreateVirtualConsoleInstance(ref hInstance, nConsoleType);
                     if (0 == nErrorCode)
                     {
-                        // Each later step overwrites nErrorCode without checking it. Every step
-                        // therefore runs in order, and only the last wait's result reaches the
-                        // caller.
+                        // Each later step runs only while every step before it returned zero,
+                        // so the first nonzero code is the one that reaches the caller.
                         nErrorCode = CExpressionNativeMethods.vSetConsoleInstance(hInstance);
 
-                        //Virtual console objects
-                        CExpressionNativeMethods.vSetupVirtualCallbacksSimple(hInstance, CVirtualConsoleInterface.ExpressionInterop.callbackLong, CVirtualConsoleInterface.ExpressionInterop.callbackString);
+                        if (0 == nErrorCode)
+                        {
+                            //Virtual console objects
+                            CExpressionNativeMethods.vSetupVirtualCallbacksSimple(hInstance, CVirtualConsoleInterface.ExpressionInterop.callbackLong, CVirtualConsoleInterface.ExpressionInterop.callbackString);
 
-                        // Callbacks to the virtual MH objects, as required.
-                        CExpressionNativeMethods.vSetupCallbacksHCA2KToVirtualMHxD(hInstance,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackByte,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackWord,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackWord,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackWord,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackString,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackExByte,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackLong,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackBlock,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackStatus,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackStringEx,
-                                                                                                CVirtualConsoleInterface.ExpressionInterop.callbackUint16Ex);
+                            // Callbacks to the virtual MH objects, as required.
+                            CExpressionNativeMethods.vSetupCallbacksHCA2KToVirtualMHxD(hInstance,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackByte,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackWord,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackWord,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackWord,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackString,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackExByte,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackLong,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackBlock,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackStatus,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackStringEx,
+                                                                                                    CVirtualConsoleInterface.ExpressionInterop.callbackUint16Ex);
 
-                        // Callbacks are registered and the touchscreen is set up with nptrPopup
-                        // before SetupVirtualConsoleInstance. Readiness is then awaited both
-                        // before and after startup resumes.
-                        nErrorCode = CExpressionNativeMethods.SetupTouchscreen(nptrPopup); // Virtual Touchscreen
+                            // Callbacks are registered and the touchscreen is set up with nptrPopup
+                            // before SetupVirtualConsoleInstance. Readiness is then awaited both
+                            // before and after startup resumes.
+                            nErrorCode = CExpressionNativeMethods.SetupTouchscreen(nptrPopup); // Virtual Touchscreen
+                        }
 
                         // Set up the virtual console instance.
-                        nErrorCode = CExpressionNativeMethods.SetupVirtualConsoleInstance(hInstance);
+                        if (0 == nErrorCode)
+                            nErrorCode = CExpressionNativeMethods.SetupVirtualConsoleInstance(hInstance);
 
                         //Wait for objects to be ready 
-                        nErrorCode = CExpressionNativeMethods.errWaitForObjectsReady(hInstance);
+                        if (0 == nErrorCode)
+                            nErrorCode = CExpressionNativeMethods.errWaitForObjectsReady(hInstance);
                
                         // Resume the console instance startup.
-                        nErrorCode = CExpressionNativeMethods.errResumeConsoleInstanceStartup(hInstance);
+                        if (0 == nErrorCode)
+                            nErrorCode = CExpressionNativeMethods.errResumeConsoleInstanceStartup(hInstance);
 
                         //Wait for objects to be ready
-                        nErrorCode = CExpressionNativeMethods.errWaitForObjectsReady(hInstance);
+                        if (0 == nErrorCode)
+                            nErrorCode = CExpressionNativeMethods.errWaitForObjectsReady(hInstance);
                     }
                 }
             }
             catch (Exception e)
             {
-                // After an exception, the code from the last completed step is returned, and this
-                // may be zero.
+                // After an exception the code is nonzero, so a half-made console does not read as
+                // created.
+                nErrorCode = UInt16.MaxValue;
                 CVirtualConsoleInterface.MainWindow.ReportError.vReportError(e);
             }
             return nErrorCode;

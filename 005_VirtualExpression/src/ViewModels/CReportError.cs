@@ -43,12 +43,16 @@ namespace VirtualExpression.ViewModels
         }
 
         /// <summary>
-        /// The console flag is cleared before RaiseCrashCloseEvnt subscribers run.
+        /// The console flag is cleared before RaiseCrashCloseEvnt subscribers run; they get their
+        /// own cancel arguments.
         /// </summary>
         public void vMainWindowClosing(object sender, EventArgs args)
         {
             CVirtualConsoleInterface.IsConsoleInvoked = false;
-            RaiseCrashCloseEvnt(null, null);
+            if (null != RaiseCrashCloseEvnt)
+            {
+                RaiseCrashCloseEvnt(null, new System.ComponentModel.CancelEventArgs());
+            }
         }
 
         /// <summary>
