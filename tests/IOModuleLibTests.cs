@@ -7,7 +7,7 @@ using Xunit;
 namespace VirtualExpression.Tests
 {
     /// <summary>
-    /// 002: the stage-box card catalogue that the stage box's menu, placement, range numbering
+    /// The stage-box card catalogue that the stage box's menu, placement, range numbering
     /// and channel pull-down read.
     /// </summary>
     public class IOModuleLibTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace VirtualExpression.Tests
 {
     /// <summary>
-    /// 001: reading a script line into a statement.
+    /// Reading a script line into a statement.
     /// </summary>
     public class TestHarnessLibParserTests
     {
@@ -75,7 +75,7 @@ namespace VirtualExpression.Tests
     }
 
     /// <summary>
-    /// 001: the log and report writers, and what the end of a run writes to the log (the log is
+    /// The log and report writers, and what the end of a run writes to the log (the log is
     /// one shared file, so these run one after another).
     /// </summary>
     public class TestHarnessLibWriterTests
@@ -135,7 +135,7 @@ namespace VirtualExpression.Tests
     }
 
     /// <summary>
-    /// 001: the status pane's diff rules (its private vGetDiffs; saving the diffs needs a WPF
+    /// The status pane's diff rules (its private vGetDiffs; saving the diffs needs a WPF
     /// dialog).
     /// </summary>
     public class TestHarnessLibDiffTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace VirtualExpression.Tests
 {
     /// <summary>
-    /// 004: the message published when a console is chosen.
+    /// The message published when a console is chosen.
     /// </summary>
     public class VCommonConsoleLibTests
     {

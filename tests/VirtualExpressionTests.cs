@@ -10,7 +10,7 @@ using Xunit;
 namespace VirtualExpression.Tests
 {
     /// <summary>
-    /// 005: the console response table, the test-script object paths and the version reader. CValidateTHControls does
+    /// The console response table, the test-script object paths and the version reader. CValidateTHControls does
     /// not load under Mono: it reads CVirtualConsoleInterface, whose statics are WPF windows.
     /// </summary>
     public class VirtualExpressionTests

@@ -2,11 +2,11 @@
  * ExpressionDLL.c - a plain stand-in for the native console engine ExpressionDLL.dll.
  *
  * The real engine is a host that can't be had. This file only lets the project's code run: it has every
- * export that 005's CExpressionNativeMethods declares, with the same undecorated name and C signature
+ * export that VirtualExpression's CExpressionNativeMethods declares, with the same undecorated name and C signature
  * (cdecl, ANSI strings, 4-byte BOOL). It creates a console handle, keeps the handle, the touch-screen
  * window and the callback pointers it is given, and answers success. It runs no console and renders
  * nothing. Its one call back is the console's state at power-on: when the startup resumes, the long
- * callback gets each response id that 005 maps (0 to E_EXPRESSION_RESPONSE_FADER_MONO, 278) once, with
+ * callback gets each response id that VirtualExpression maps (0 to E_EXPRESSION_RESPONSE_FADER_MONO, 278) once, with
  * data 0 (lamps off, rings dark, faders down), so that the surface enables its controls.
  *
  * Here:    gcc -shared -fPIC -o ExpressionDLL.dll ExpressionDLL.c   (the tests project does this on build)
@@ -25,7 +25,7 @@
 
 typedef int32_t BOOL32;
 
-/* The callback types of 004's ICallbackFunctions.cs; managed delegates are called as __stdcall on 32-bit Windows. */
+/* The callback types of VCommonConsoleLib's ICallbackFunctions.cs; managed delegates are called as __stdcall on 32-bit Windows. */
 typedef BOOL32 (CALLBACK_CONV *CallbackFnByte)(uint8_t data, int32_t index);
 typedef BOOL32 (CALLBACK_CONV *CallbackFnWord)(int16_t data, int32_t index);
 typedef BOOL32 (CALLBACK_CONV *CallbackFnLong)(int32_t data, int32_t index);
@@ -58,7 +58,7 @@ static CallbackFnStatus m_pfnStatus = 0;
 static CallbackFnStringEx m_pfnStringEx = 0;
 static CallbackFnUInt16Ex m_pfnUInt16Ex = 0;
 
-/* The last response id of 005's EExpressionResponseID that maps to a control (E_EXPRESSION_RESPONSE_FADER_MONO). */
+/* The last response id of VirtualExpression's EExpressionResponseID that maps to a control (E_EXPRESSION_RESPONSE_FADER_MONO). */
 #define RESPONSE_ID_LAST 278
 
 /* Writes a new non-zero handle; 0 means success. */

@@ -1,5 +1,5 @@
 // Stand-in for Ninject's modules (INinjectModule, NinjectModule), which are not served: written from
-// this project's caller (005's VirtualBinding).
+// this project's caller (VirtualExpression's VirtualBinding).
 namespace Ninject.Modules
 {
     /// <summary>

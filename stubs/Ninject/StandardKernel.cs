@@ -1,5 +1,5 @@
 // Stand-in for Ninject (IKernel, StandardKernel and the Bind syntax), which is not served: a small
-// working container written from this project's callers (005's VirtualBinding and VirtualBootStrapper).
+// working container written from this project's callers (VirtualExpression's VirtualBinding and VirtualBootStrapper).
 using System;
 using System.Collections.Generic;
 using System.Linq;

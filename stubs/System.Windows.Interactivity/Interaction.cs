@@ -1,6 +1,6 @@
 // Stand-in for System.Windows.Interactivity (Interaction.Triggers, TriggerBase, TriggerAction,
 // EventTriggerBase<T>, Behavior, IAttachedObject), which is not served: written from this project's
-// callers (003's CRoutedEventTrigger, 001's CTestCaseStatusView).
+// callers (VirtualUserControlLib's CRoutedEventTrigger, TestHarnessLib's CTestCaseStatusView).
 using System.Collections.Specialized;
 using System.Windows.Markup;
 

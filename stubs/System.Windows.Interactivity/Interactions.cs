@@ -1,6 +1,6 @@
 // Stand-in for the ei: DataTrigger and ChangePropertyAction (XAML namespace
 // http://schemas.microsoft.com/expression/2010/interactions), which are not served: written from
-// this project's caller (001's CTestCaseStatusView).
+// this project's caller (TestHarnessLib's CTestCaseStatusView).
 using System;
 using System.ComponentModel;
 using System.Windows;
