@@ -20,15 +20,13 @@ namespace VCommonConsoleLib.Models
             string strFooterText)
         {
             // Owner is passed so the box is modal to that window; strFooterText is ignored.
-            MessageBoxResult msb_result;
-            msb_result = MessageBox.Show(
+            return MessageBox.Show(
                 Owner,
                 strMessageBoxText,
                 strCaption, 
                 button, 
                 icon,
                 defaultResult);
-            return msb_result; 
         }
     }
 }

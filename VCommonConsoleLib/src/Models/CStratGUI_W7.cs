@@ -18,15 +18,13 @@ namespace VCommonConsoleLib.Models
             MessageBoxResult defaultResult,
             string strFooterText)
         {
-            MessageBoxResult msb_result;
-            msb_result = MessageBox.Show(
+            return MessageBox.Show(
                 Owner,
                 strMessageBoxText,
                 strCaption, 
                 button, 
                 icon,
                 defaultResult);
-            return msb_result; 
         }
     }
 }
