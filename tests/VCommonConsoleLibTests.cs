@@ -21,7 +21,7 @@ namespace VirtualExpression.Tests
         {
             CConsole cConsole = new CConsole();
             ClickEventArgs cArgs = new ClickEventArgs(new CFactory { GetVirtualConsole = cConsole });
-            Assert.Same(cConsole, cArgs.ConsoleType);
+            Assert.Same(cConsole, cArgs.Console);
         }
     }
 }

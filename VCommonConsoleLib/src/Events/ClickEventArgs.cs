@@ -7,22 +7,22 @@ namespace VCommonConsoleLib.Events
     /// </summary>
     public class ClickEventArgs
     {
-        ISiConsole m_iConsoleType;
+        ISiConsole m_iConsole;
 
         public ClickEventArgs(IConsoleFactory iConsoleFactory)
         {
             // The factory must not be null; the console is read once, here, and not refreshed
             // later.
-            m_iConsoleType = iConsoleFactory.GetVirtualConsole;
+            m_iConsole = iConsoleFactory.GetVirtualConsole;
         }
 
-        public ISiConsole ConsoleType
+        public ISiConsole Console
         {
             get {
-                return this.m_iConsoleType;
+                return this.m_iConsole;
             }
             private set {
-                m_iConsoleType = value;
+                m_iConsole = value;
             }
         }
     }

@@ -263,7 +263,7 @@ namespace VirtualExpression.ViewModels
         {
             // Each console selection message replaces Console and raises a property change, so
             // ribbon bindings follow the chosen console.
-            Console = Message.ConsoleType;
+            Console = Message.Console;
             return Task.CompletedTask;
         }
         #region Pan-Zoom Methods
