@@ -164,10 +164,10 @@ namespace VirtualUserControlLib.ViewModels
             m_nEncoderTag = nControlTag;
             m_SCBDefaultLEDFill = ControlColorProperty.m_scColor_litOFF;
             m_SCBLEDFillColor = ControlColorProperty.m_scColor_litORANGE;
-            m_arrCRotaryLED = new CRotaryLEDViewModel[15];
+            m_arrCRotaryLED = new CRotaryLEDViewModel[CVirtualConstData.shROTARY_LED_COUNT];
             m_bEncoderEnabled = false;
             //Initialize ==> LED Off
-            for (int i = 0; i < 15; i++)
+            for (int i = 0; i < CVirtualConstData.shROTARY_LED_COUNT; i++)
             {
                 m_arrCRotaryLED[i] = new CRotaryLEDViewModel();
                 vFillLEDLight(i, false);
@@ -183,10 +183,10 @@ namespace VirtualUserControlLib.ViewModels
             m_nEncoderTag = nControlTag;
             m_SCBDefaultLEDFill = ControlColorProperty.m_scColor_litOFF;
             m_SCBLEDFillColor = ControlColorProperty.m_scColor_litORANGE;
-            m_arrCRotaryLED = new CRotaryLEDViewModel[15];
+            m_arrCRotaryLED = new CRotaryLEDViewModel[CVirtualConstData.shROTARY_LED_COUNT];
             m_bEncoderEnabled = false;
             //Initialize ==> LED Off
-            for (int i = 0; i < 15; i++)
+            for (int i = 0; i < CVirtualConstData.shROTARY_LED_COUNT; i++)
             {
                 m_arrCRotaryLED[i] = new CRotaryLEDViewModel();
                 vFillLEDLight(i, false);
@@ -207,7 +207,7 @@ namespace VirtualUserControlLib.ViewModels
         private void vFillLEDLight(int nLEDIndex, bool bState)
         {
             // An index outside 0 to 14 is ignored.
-            if (nLEDIndex >= 0 && nLEDIndex < 15)
+            if (nLEDIndex >= 0 && nLEDIndex < CVirtualConstData.shROTARY_LED_COUNT)
             {
                 if (bState == false)
                 {
@@ -254,7 +254,7 @@ namespace VirtualUserControlLib.ViewModels
             // lights L1 to L3, and 0x4001 lights L1 and L15.
             int nValue = 1;
             short sCount;
-            for (sCount = 0; sCount < 15; sCount++)
+            for (sCount = 0; sCount < CVirtualConstData.shROTARY_LED_COUNT; sCount++)
             {
                 vFillLEDLight(sCount, !((nData & nValue) == 0));
                 nValue = nValue << 1;
