@@ -38,105 +38,105 @@ namespace VirtualUserControlLib.ViewModels
         {
             get
             {
-                return m_arrCRotaryLED[0];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L1];
             }
         }
         public CRotaryLEDViewModel L2_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[1];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L2];
             }
         }
         public CRotaryLEDViewModel L3_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[2];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L3];
             }
         }
         public CRotaryLEDViewModel L4_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[3];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L4];
             }
         }
         public CRotaryLEDViewModel L5_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[4];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L5];
             }
         }
         public CRotaryLEDViewModel L6_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[5];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L6];
             }
         }
         public CRotaryLEDViewModel L7_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[6];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L7];
             }
         }
         public CRotaryLEDViewModel L8_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[7];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L8];
             }
         }
         public CRotaryLEDViewModel L9_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[8];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L9];
             }
         }
         public CRotaryLEDViewModel L10_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[9];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L10];
             }
         }
         public CRotaryLEDViewModel L11_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[10];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L11];
             }
         }
         public CRotaryLEDViewModel L12_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[11];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L12];
             }
         }
         public CRotaryLEDViewModel L13_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[12];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L13];
             }
         }
         public CRotaryLEDViewModel L14_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[13];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L14];
             }
         }
         public CRotaryLEDViewModel L15_RotaryLED
         {
             get
             {
-                return m_arrCRotaryLED[14];
+                return m_arrCRotaryLED[(int)eLEDIndex.E_L15];
             }
         }
         #endregion
