@@ -215,7 +215,7 @@ namespace VirtualUserControlLib.ViewModels
 
                        RotaryAdjuster.rotary_knob_grip.RenderTransform = new RotateTransform()
                        {
-                           Angle = 90,
+                           Angle = CVirtualConstData.nROTARY_ADJUSTER_ANGLE,
                            CenterX = RotaryAdjuster.rotary_knob_grip.Width / 2,
                            CenterY = RotaryAdjuster.rotary_knob_grip.Height / 2
                        };
