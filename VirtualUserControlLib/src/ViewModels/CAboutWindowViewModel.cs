@@ -46,7 +46,7 @@ namespace VirtualUserControlLib.ViewModels
                                   strApplicationVersion, strDLLVersion);
             m_cOkSwitch = new CButtonViewModel( eButtonColor.E_COL_WHITE, eButtonColor.E_COL_NONE,
                                 "OK", 0);
-            m_cOkSwitch.vUpdateElement(1); // Virtual button
+            m_cOkSwitch.vUpdateElement((int)eButtonColorState.E_ON_BUTTON_FIRST_COLOR); // Virtual button
 
             UIElement formViewElement = ViewLocator.LocateForModel(this, null, null);
             ViewModelBinder.Bind(this, formViewElement, null);

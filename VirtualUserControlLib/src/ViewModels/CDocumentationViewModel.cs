@@ -32,7 +32,7 @@ namespace VirtualUserControlLib.ViewModels
         {
             m_OkSwitch = new CButtonViewModel( eButtonColor.E_COL_WHITE, eButtonColor.E_COL_NONE,
                                                  "OK", 0);
-            m_OkSwitch.vUpdateElement(1); // Virtual button
+            m_OkSwitch.vUpdateElement((int)eButtonColorState.E_ON_BUTTON_FIRST_COLOR); // Virtual button
             m_OkSwitch.SetFontSize = 18;
 
             m_strDocumentationHeader = strAssemblyTitle + " User Documentation";
