@@ -165,7 +165,7 @@ namespace VirtualUserControlLib.ViewModels
         /// </value>
         public static int ButtonHeldID
         {
-            // Shared by all buttons; -1 means no button is held. Shown code sets it only in the
+            // Shared by all buttons; -1 means no button is held. It is set only in the
             // static constructor, on a shift release and through this setter.
             get
             {
