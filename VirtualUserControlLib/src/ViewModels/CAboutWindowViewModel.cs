@@ -45,7 +45,7 @@ namespace VirtualUserControlLib.ViewModels
             vInitializeDataFields(strAssemblyTitle, strAssemblyCopyright,
                                   strApplicationVersion, strDLLVersion);
             m_cOkSwitch = new CButtonViewModel( eButtonColor.E_COL_WHITE, eButtonColor.E_COL_NONE,
-                                "OK", 0);
+                                CVirtualConstData.strABOUT_OK__BTN_CAPTION, 0);
             m_cOkSwitch.vUpdateElement((int)eButtonColorState.E_ON_BUTTON_FIRST_COLOR); // Virtual button
 
             UIElement formViewElement = ViewLocator.LocateForModel(this, null, null);
@@ -57,7 +57,7 @@ namespace VirtualUserControlLib.ViewModels
                                                string strApplicationVersion, string strDLLFileInfo)
         {
             m_strSiProductName = strAssemblyTitle;
-            m_strAboutWndTitle = m_strSiProductName + " About Box";
+            m_strAboutWndTitle = m_strSiProductName + CVirtualConstData.strABOUT_BOX_CAPTION;
 
             // For example title X with version 2.1 gives "X : Ver. 2.1".
             m_strSiVirtualVersion = string.Format(CultureInfo.CurrentCulture,

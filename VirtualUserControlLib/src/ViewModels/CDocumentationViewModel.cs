@@ -31,11 +31,11 @@ namespace VirtualUserControlLib.ViewModels
         public CDocumentationViewModel(string strAssemblyTitle, string strSetupName)
         {
             m_OkSwitch = new CButtonViewModel( eButtonColor.E_COL_WHITE, eButtonColor.E_COL_NONE,
-                                                 "OK", 0);
+                                                 CVirtualConstData.strABOUT_OK__BTN_CAPTION, 0);
             m_OkSwitch.vUpdateElement((int)eButtonColorState.E_ON_BUTTON_FIRST_COLOR); // Virtual button
             m_OkSwitch.SetFontSize = 18;
 
-            m_strDocumentationHeader = strAssemblyTitle + " User Documentation";
+            m_strDocumentationHeader = strAssemblyTitle + CVirtualConstData.strUSER_DOCUMENTATION_CAPTION;
 
             // Locating and binding the view runs OnViewAttached, which sets the window and rich
             // text box fields; this must come before the release notes load below, which reads the
@@ -47,7 +47,7 @@ namespace VirtualUserControlLib.ViewModels
 
             // Relative to the process working directory, so the path only resolves when the
             // program runs from a folder four levels below the one holding Setup.
-            string strRichTxtPathfileName = "..\\..\\..\\..\\Setup\\" + strSetupName + "\\ReleaseNotes.rtf";
+            string strRichTxtPathfileName = CVirtualConstData.strDEVELOPER_RELEASE_NOTES_HEADER_PATH + strSetupName + CVirtualConstData.strDEVELOPER_RELEASE_NOTES_FOOTER_PATH;
             vUpdateDocumentationPanel(strRichTxtPathfileName);
         }
         /// <summary> update the documentation panel dynamically </summary>
@@ -55,7 +55,7 @@ namespace VirtualUserControlLib.ViewModels
         {
             // A ReleaseNotes.rtf in the working directory takes priority over the passed path; if
             // neither file exists the panel stays empty and no error is raised.
-            string strReleaseNotesFile = "ReleaseNotes.rtf";
+            string strReleaseNotesFile = CVirtualConstData.strUSER_RELEASE_NOTES_CAPTION;
             if (File.Exists(strReleaseNotesFile) == false) {
                 strReleaseNotesFile = strReleaseNotesPath;
             }
