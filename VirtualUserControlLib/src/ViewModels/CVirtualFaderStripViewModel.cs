@@ -63,9 +63,7 @@ namespace VirtualUserControlLib.ViewModels
         {
             // ON gets a second colour, so it has three colour slots: 0 off, 1 green, 2 red. SEL
             // and SOLO below pass E_COL_NONE and get only slots 0 and 1, so vUpdateElement(2) on
-            // them changes nothing. Each button built here also resets the static held-button tag
-            // to -1 and the shift flag to false, so building a strip releases any button held on
-            // another strip.
+            // them changes nothing.
             this.m_cVirtualONBtn = new
                     CButtonViewModel(Common.eButtonColor.E_COL_GREEN,
                                      Common.eButtonColor.E_COL_RED,
