@@ -162,58 +162,58 @@ namespace VirtualExpression.TestHarness
             // 222, 241 to 244, and anything outside 93 to 245 give the invalid type.
             EControlSection enumSwitchType = EControlSection.E_CONTROL_INVALID_TYPE;
                             
-             if ((93 <= nControlID) && 
-                (124 >= nControlID ))
+             if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_FIRST <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_LAST >= nControlID ))
              {
                  enumSwitchType = EControlSection.E_CONTROL_ON_SWITCH;
              }
-              else if ((125 <= nControlID) && 
-                (156 >= nControlID))
+              else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_FIRST <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_LAST >= nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_SEL_SWITCH;
              }
-             else if ((157 <= nControlID) && 
-                (186 >= nControlID))
+             else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_FIRST <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_LAST >= nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_SOLO_SWITCH;
              }
-             else if ((223 <= nControlID) && 
-                (230 >= nControlID))
+             else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_48V <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_MONO >= nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_FAT_SWITCH;
              }
-             else if ((187 <= nControlID) && 
-                (192 >= nControlID))
+             else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_A <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_GEQ_HI >= nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_LAYER_SWITCH;
              }
-             else if (238 == nControlID)
+             else if ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ALT_FUNCTION == nControlID)
              {
                  enumSwitchType = EControlSection.E_CONTROL_ALT_SWITCH;
              }
-              else if ((239 == nControlID) || 
-                (240 == nControlID))
+              else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_CLEAR_SOLO == nControlID) || 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_CLEAR == nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_CLEAR_SWITCH;
              }
-              else if ((193 <= nControlID) && 
-                (197 >= nControlID))
+              else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_SETUP <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_04 >= nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_MUTE_SWITCH;
              }
-             else if ((201  <= nControlID) && 
-                (218 >= nControlID))
+             else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FOLLOW_BUS_01  <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FOLLOW_MTX_04 >= nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_FOLLOW_SWITCH;
              }
-            else if ((198 <= nControlID) && 
-                (200 >= nControlID))
+            else if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_GLOBAL_GAINS <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_GLOBAL_PANS >= nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_GLOBAL_SWITCH;
              }
-             else if (((231 <= nControlID) && 
-                (237 >= nControlID)) ||
-                (245 == nControlID))
+             else if ((((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_DISPLAY_MENU <= nControlID) && 
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_RECALL >= nControlID)) ||
+                ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LEXICON_ON == nControlID))
              {
                  enumSwitchType = EControlSection.E_CONTROL_TOUCH_SCREEN_SWITCH;
              }
@@ -227,10 +227,10 @@ namespace VirtualExpression.TestHarness
             bool bMono = false;
             // LR and MONO: 123 and 124 end the ON switch range (93 to 124), 155 and 156 the SEL
             // range (125 to 156).
-            if(   (123 == nControlID)
-                ||(124 == nControlID)
-                ||(155 == nControlID)
-                ||(156 == nControlID))
+            if(   ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_LR == nControlID)
+                ||((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_MONO == nControlID)
+                ||((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_LR == nControlID)
+                ||((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_MONO == nControlID))
             {
                 bMono = true;
             }
