@@ -224,7 +224,7 @@ namespace VirtualExpression.TestHarness
 
         public bool CheckControlIsLRMono(int nControlID)
         {
-            bool bMono = false;
+            bool bLRMono = false;
             // LR and MONO: 123 and 124 end the ON switch range (93 to 124), 155 and 156 the SEL
             // range (125 to 156).
             if(   ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_LR == nControlID)
@@ -232,10 +232,10 @@ namespace VirtualExpression.TestHarness
                 ||((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_LR == nControlID)
                 ||((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_MONO == nControlID))
             {
-                bMono = true;
+                bLRMono = true;
             }
 
-            return bMono;
+            return bLRMono;
         }
 
         public static CVerifyVTHResultData Instance
