@@ -17,23 +17,23 @@ namespace VirtualExpression.TestHarness
             bool bInBounds = false;
             // Model 1 removes three blocks of 16, leaving 105 of the 153 IDs. Model 2 removes
             // three blocks of 8, leaving 129.
-            if( (93 <= nControlID) && (245 >= nControlID))
+            if( ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_FIRST <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAST >= nControlID))
             {
                 bInBounds = true;
                 if (EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_1 == CVirtualConsoleInterface.eConsoleType)
                 {
-                    if (((107 <= nControlID) && (122 >= nControlID)) ||
-                        ((139 <= nControlID) && (154 >= nControlID)) ||
-                        ((171 <= nControlID) && (186 >= nControlID)))
+                    if ((((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_15 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_30 >= nControlID)) ||
+                        (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_15 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_30 >= nControlID)) ||
+                        (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_15 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_30 >= nControlID)))
                     {
                         bInBounds = false;
                     }
                 }
                 else if (EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_2 == CVirtualConsoleInterface.eConsoleType)
                 {
-                    if (((115 <= nControlID) && (122 >= nControlID)) ||
-                        ((147 <= nControlID) && (154 >= nControlID)) ||
-                        ((179 <= nControlID) && (186 >= nControlID)))
+                    if ((((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_23 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_30 >= nControlID)) ||
+                        (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_23 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_30 >= nControlID)) ||
+                        (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_23 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_30 >= nControlID)))
                     {
                         bInBounds = false;
                     }
@@ -47,20 +47,20 @@ namespace VirtualExpression.TestHarness
             bool bInBounds = false;
             // Out of 61 to 92, model 1 keeps 16 faders and model 2 keeps 24. IDs 91 and 92 stay
             // valid on both.
-            if ((61 <= nControlID) && (92 >= nControlID))
+            if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_FIRST <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_LAST >= nControlID))
             {
                 bInBounds = true;
 
                 if (EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_1 == CVirtualConsoleInterface.eConsoleType)
                 {
-                    if ((75 <= nControlID) && (90 >= nControlID))
+                    if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_15 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_30 >= nControlID))
                     {
                         bInBounds = false;
                     }
                 }
                 else if (EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_2 == CVirtualConsoleInterface.eConsoleType)
                 {
-                    if ((83 <= nControlID) && (90 >= nControlID))
+                    if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_23 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_30 >= nControlID))
                     {
                         bInBounds = false;
                     }
@@ -73,19 +73,19 @@ namespace VirtualExpression.TestHarness
         {
             bool bInBounds = false;
             // Out of 0 to 60, model 1 keeps 45 encoders and model 2 keeps 53.
-            if ((0 <= nControlID) && (60 >= nControlID))
+            if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_FIRST <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_LAST >= nControlID))
             {
                 bInBounds = true;
                 if (EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_1 == CVirtualConsoleInterface.eConsoleType)
                 {
-                    if ((14 <= nControlID) && (29 >= nControlID))
+                    if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_15 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_30 >= nControlID))
                     {
                         bInBounds = false;
                     }
                 }
                 else if (EConsoleType.E_CONSOLE_TYPE_SI_EXPRESSION_2 == CVirtualConsoleInterface.eConsoleType)
                 {
-                    if ((22 <= nControlID) && (29 >= nControlID))
+                    if (((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_23 <= nControlID) && ((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_30 >= nControlID))
                     {
                         bInBounds = false;
                     }
