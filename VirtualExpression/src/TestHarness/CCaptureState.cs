@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using VirtualUserControlLib.Common;
 using VirtualUserControlLib.ViewModels;
 using System.Windows;
 using System.Windows.Media;
@@ -37,8 +38,8 @@ namespace VirtualExpression.TestHarness
             // Always reads exactly 15 LEDs, so RotaryLED needs at least 15 entries. An LED filled
             // with the default brush records 0 and any other records 1, so the first three lit
             // gives 1,1,1,0,…,0.
-            int[] nLEDStatus = new int[15] ;
-            for (int j = 0; j < 15; j++)
+            int[] nLEDStatus = new int[CVirtualConstData.shROTARY_LED_COUNT] ;
+            for (int j = 0; j < CVirtualConstData.shROTARY_LED_COUNT; j++)
             {
                 nLEDStatus[j] = (scbDefaultFill == RotaryLED[j].LEDFillColor) ? 0 : 1;                
             }
