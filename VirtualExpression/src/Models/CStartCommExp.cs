@@ -160,10 +160,9 @@ namespace VirtualExpression.Models
         /// <param name="strNewValue"></param>
         public void SendStringInner(string strObjectName, string strInnerObjectName, int nDestSV, string strNewValue)
         {
-            bool bFlag = false;
             try
             {
-                bFlag = CExpressionNativeMethods.SendStringInner(strObjectName, strInnerObjectName, nDestSV, strNewValue);
+                CExpressionNativeMethods.SendStringInner(strObjectName, strInnerObjectName, nDestSV, strNewValue);
             }
             catch (Exception ex)
             {
@@ -184,10 +183,9 @@ namespace VirtualExpression.Models
         /// <param name="nExtendedValue"></param>
         public void SendUWordInner(string strObjectName, string strInnerObjectName, int nDestSV, UInt16 nNewValue, UInt32 nExtendedValue)
         {
-            bool bFlag = false;
             try
             {
-                bFlag = CExpressionNativeMethods.SendUWordInner(strObjectName, strInnerObjectName, nDestSV, nNewValue, nExtendedValue);
+                CExpressionNativeMethods.SendUWordInner(strObjectName, strInnerObjectName, nDestSV, nNewValue, nExtendedValue);
             }
             catch (Exception ex)
             {
