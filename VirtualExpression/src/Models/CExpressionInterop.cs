@@ -560,12 +560,12 @@ namespace VirtualExpression.Models {
 
             // Casting an unsigned value to the enum never fails. A class number with no matching
             // member just compares unequal in the test below.
-            eHcaClass eHcaClass = (eHcaClass)nHcaClass;
+            eHcaClass eClass = (eHcaClass)nHcaClass;
             // The terms run left to right and stop at the first false one, so the length test runs
             // before the array is read and the array is never indexed out of range. A response is
             // accepted only when it comes from the I/O modules' class (virtual physical device), its masked index has a
             // non-null tag name, and the module settings exist to receive it.
-            if ((eHcaClass.DMHX_VIRTUAL_PHYSICAL_DEVICE == eHcaClass) &&
+            if ((eHcaClass.DMHX_VIRTUAL_PHYSICAL_DEVICE == eClass) &&
                 (nObjectIndex < CVirtualConsoleInterface.SiPhysDevTagNames.Length) &&
                 (CVirtualConsoleInterface.SiPhysDevTagNames[nObjectIndex] != null) &&
                 (CVirtualConsoleInterface.MainWindow.IOModuleConfig != null))
