@@ -79,7 +79,7 @@ namespace VirtualExpression
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 mOfflineEditorApp.ReleaseMutex();
             }
 
