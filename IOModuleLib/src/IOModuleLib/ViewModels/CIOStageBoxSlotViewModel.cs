@@ -169,7 +169,7 @@ namespace IOModuleLib.ViewModels {
             RaiseRequestRemoveCard.Invoke(this,
                                                           new CIOCardEventArgs(
                                                               CIOModuleConfigViewModel.CurrentIndex,
-                                                              42,
+                                                              (int)VirtualSix.VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_CARD_INFO,
                                                               0,
                                                               (uint)IOStageBoxCardSlot.SlotIndex));
         }
@@ -178,7 +178,7 @@ namespace IOModuleLib.ViewModels {
                                              EStageRackCardID    eStageBoxCardType,
                                              EEnabledChannels eChannelsEnabled) {
             //Double-width cards cannot be added to even-numbered slots
-            if (2 == CIOStageBoxViewModel.StageBoxCardSlotInfo[eStageBoxCardType].CardWidth &&
+            if (m_nSTAGEBOX_CARD_DOUBLE_WIDTH == CIOStageBoxViewModel.StageBoxCardSlotInfo[eStageBoxCardType].CardWidth &&
                 1 == nStageBoxSlotIndex % 2) {
                 MessageBox.Show(m_strCAN_NOT_ADD_DOUBLE_WIDTH_CARD_EVEN,
                                 "Pellenor Virtual Expression",
@@ -189,7 +189,7 @@ namespace IOModuleLib.ViewModels {
 
             //Deal with FPGA/Software & DSP/Software mismatch issues when trying to add a
             //double-width card with another card in an adjacent slot.
-            if (2 == CIOStageBoxViewModel.StageBoxCardSlotInfo[eStageBoxCardType].CardWidth) {
+            if (m_nSTAGEBOX_CARD_DOUBLE_WIDTH == CIOStageBoxViewModel.StageBoxCardSlotInfo[eStageBoxCardType].CardWidth) {
                 // This fires before IsNextSlotInstalled is read below, so a handler can update
                 // that flag before the check. It fires for every double-width request, including
                 // ones later refused.
@@ -208,7 +208,7 @@ namespace IOModuleLib.ViewModels {
             RaiseRequestAddCard.Invoke(this,
                                                        new CIOCardEventArgs(
                                                            CIOModuleConfigViewModel.CurrentIndex,
-                                                           42,
+                                                           (int)VirtualSix.VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_CARD_INFO,
                                                            (ushort)(((byte) eChannelsEnabled << 8) |
                                                                      (ushort) eStageBoxCardType),
                                                            (uint)IOStageBoxCardSlot.SlotIndex));
@@ -516,7 +516,7 @@ namespace IOModuleLib.ViewModels {
                     RaiseRequestAddCard.Invoke(this,
                                                                 new CIOCardEventArgs(
                                                                     CIOModuleConfigViewModel.CurrentIndex,
-                                                                    42,
+                                                                    (int)VirtualSix.VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_CARD_INFO,
                                                                     (ushort) (eEnabledState |
                                                                                (byte) IOStageBoxCardSlot.CardType),
                                                                     (uint)IOStageBoxCardSlot.SlotIndex));
