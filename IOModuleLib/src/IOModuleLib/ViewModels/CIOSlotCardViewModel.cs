@@ -161,9 +161,9 @@ namespace IOModuleLib.ViewModels
         {
             int nCount = 0;
 
-            for (uint nOutputRange = 0; nOutputRange < 4; nOutputRange++)
+            for (uint nOutputRange = 0; nOutputRange < CIOModuleCommonData.m_nOUTPUT_RANGES; nOutputRange++)
             {
-                if (m_cSlotConnectionLines.Connection[4 + nOutputRange])
+                if (m_cSlotConnectionLines.Connection[CIOModuleCommonData.m_nFIRST_OUTPUT_RANGES + nOutputRange])
                 {
                     nCount++;
                 }
@@ -228,10 +228,10 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vInitializeInputRange()
         {
-            m_arrInputRangeCollection = new CIOModuleRangeViewModel[4];
-            m_nRangeInputOpacity = new double[4];
+            m_arrInputRangeCollection = new CIOModuleRangeViewModel[CIOModuleCommonData.m_nINPUT_RANGES];
+            m_nRangeInputOpacity = new double[CIOModuleCommonData.m_nINPUT_RANGES];
 
-            for (int nIndex = 0; nIndex < 4; nIndex++)
+            for (int nIndex = 0; nIndex < CIOModuleCommonData.m_nINPUT_RANGES; nIndex++)
             {
                 m_arrInputRangeCollection[nIndex] = new CIOModuleRangeViewModel(nIndex, false, false);
                 m_nRangeInputOpacity[nIndex] = m_nDEVICE_UNSELECTED_RANGE_OPACITY;
@@ -244,10 +244,10 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vInitializeOutputRange()
         {
-            m_arrOutputRangeCollection = new CIOModuleRangeViewModel[4];
-            m_nRangeOutputOpacity = new double[4];
+            m_arrOutputRangeCollection = new CIOModuleRangeViewModel[CIOModuleCommonData.m_nOUTPUT_RANGES];
+            m_nRangeOutputOpacity = new double[CIOModuleCommonData.m_nOUTPUT_RANGES];
 
-            for (int nIndex = 0; nIndex < 4; nIndex++)
+            for (int nIndex = 0; nIndex < CIOModuleCommonData.m_nOUTPUT_RANGES; nIndex++)
             {
                 m_arrOutputRangeCollection[nIndex] = new CIOModuleRangeViewModel(nIndex + 4, false, false);
                 m_nRangeOutputOpacity[nIndex] = m_nDEVICE_UNSELECTED_RANGE_OPACITY;
@@ -316,7 +316,7 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vRequestAddCard(EEmmaExpansionCardType eCardType)
         {
-            RaiseRequestAddCard(this, new CIOCardEventArgs(m_nSlotIndex, CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_MODULE_TYPE, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_EXPANSION_CARD_TYPE, 2, (UInt16)eCardType));
+            RaiseRequestAddCard(this, new CIOCardEventArgs(m_nSlotIndex, CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_MODULE_TYPE, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_EXPANSION_CARD_TYPE, (UInt16)EIOModuleType.E_EMMA_EXPANSION_CARD, (UInt16)eCardType));
             vRequestChangeCardInfo((int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_SHORT_NAME, string.Empty);
             vRequestChangeCardInfo((int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_DESCRIPTION, string.Empty);
         }
@@ -327,7 +327,7 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vRequestRemoveCard()
         {
-            RaiseRequestRemoveCard(this, new CIOCardEventArgs(m_nSlotIndex, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_EXPANSION_CARD_TYPE, 1, 0));
+            RaiseRequestRemoveCard(this, new CIOCardEventArgs(m_nSlotIndex, (int)VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_EXPANSION_CARD_TYPE, (UInt16)EEmmaExpansionCardType.E_NO_EXPANSION_CARD, 0));
             vEmmaCardTypeChanged(EEmmaExpansionCardType.E_NO_EXPANSION_CARD);
             vUpdateSelection();
         }
