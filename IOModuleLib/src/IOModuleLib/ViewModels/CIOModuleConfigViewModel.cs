@@ -893,8 +893,8 @@ namespace IOModuleLib.ViewModels
             // Both arrays always have four entries, but only the first m_nCardSlots are filled;
             // the rest stay null. The stage box array holds references to each slot's own stage
             // box instance, not separate objects.
-            m_arrIOSlotCardInstance = new CIOSlotCardViewModel[4];
-            m_MADIStageBoxInstance = new CIOStageBoxViewModel[4];
+            m_arrIOSlotCardInstance = new CIOSlotCardViewModel[m_nMAXIMUM_OPTION_CARD_SUPPORT];
+            m_MADIStageBoxInstance = new CIOStageBoxViewModel[m_nMAXIMUM_OPTION_CARD_SUPPORT];
             for( 
                 int nSlotIndex = 0 ; 
                 nSlotIndex < m_nCardSlots ; 
