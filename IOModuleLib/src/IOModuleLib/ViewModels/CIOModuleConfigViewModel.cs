@@ -565,7 +565,7 @@ namespace IOModuleLib.ViewModels
             VirtualPhysDevStateVariables nStateVariable =
                 (VirtualPhysDevStateVariables) args.StateVariableId;
 
-            switch( (VirtualPhysDevStateVariables) nStateVariable )
+            switch( nStateVariable )
             {
                 case VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_PHYS_DEV_SHORT_NAME:
                     // The index is cast to int, so an index at or beyond the configured slots is

@@ -194,7 +194,7 @@ namespace IOModuleLib.ViewModels
 
         private void vRequestRangeToggle(VirtualPhysDevStateVariables sv)
         {
-            RaiseRangeToggleEvent(this, new CIOCardEventArgs(m_nSlotIndex, (int)sv, (UInt16)0, 0));
+            RaiseRangeToggleEvent(this, new CIOCardEventArgs(m_nSlotIndex, (int)sv, 0, 0));
         }
 
         /// <summary>
@@ -662,7 +662,7 @@ namespace IOModuleLib.ViewModels
             bool bRangeUpdated = false;
             CIOModuleRangeViewModel cRangeObj = (CIOModuleRangeViewModel)sender;
 
-            VirtualPhysDevStateVariables? sv = ConvertRangeIndexToSv((uint)((CIOModuleRangeViewModel)sender).RangeIndex);
+            VirtualPhysDevStateVariables? sv = ConvertRangeIndexToSv((uint)cRangeObj.RangeIndex);
 
             //To check for valid Input Range selection
             if (0 <= cRangeObj.RangeIndex && 3 >= cRangeObj.RangeIndex)
