@@ -980,9 +980,7 @@ namespace IOModuleLib.ViewModels
             {
                 m_arrIOSlotCardInstance[nSlotIndex].vRangeEnabled(
                     nSlotIndex,nRangeIndex,bEnableState);
-                Visibility nVisibilityState;
-                nVisibilityState = bEnableState ? Visibility.Visible : Visibility.Hidden;
-                vSetConnectionLines(nSlotIndex, nRangeIndex, nVisibilityState);
+                vSetConnectionLines(nSlotIndex, nRangeIndex, bEnableState ? Visibility.Visible : Visibility.Hidden);
             }
         }
 

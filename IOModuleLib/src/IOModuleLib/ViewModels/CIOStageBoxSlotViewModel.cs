@@ -215,9 +215,7 @@ namespace IOModuleLib.ViewModels {
         }
 
         private STStageBoxCardInfo BuildStageBoxCardInfo(EStageRackCardID eCardType) {
-            var stStageBoxCardInfo = new STStageBoxCardInfo
-                                     {Index = IOStageBoxCardSlot.SlotIndex, Type = eCardType};
-            return stStageBoxCardInfo;
+            return new STStageBoxCardInfo {Index = IOStageBoxCardSlot.SlotIndex, Type = eCardType};
         }
 
         private void vUpdateMirror() {
@@ -472,8 +470,7 @@ namespace IOModuleLib.ViewModels {
             //Check the selection is within the EEnabledChannels range
             if (0 <= selectIndex && selectIndex < Enum.GetNames(typeof(EEnabledChannels)).Length)
             {
-                var tempItem      = listView.Items[selectIndex];
-                var lbi           = (ListBoxItem)tempItem;
+                var lbi           = (ListBoxItem)listView.Items[selectIndex];
                 var eNumChannels = (EEnabledChannels)lbi.Tag;
 
                 // The full-count entry is turned into ChEnabled_All before it is sent, so a card set
