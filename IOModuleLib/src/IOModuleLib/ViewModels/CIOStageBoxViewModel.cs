@@ -16,12 +16,12 @@ namespace IOModuleLib.ViewModels
         /// Range text for a direction whose enabled channel count is zero. It is used for both
         /// inputs and outputs.
         /// </summary>
-        const string m_strNO_ENABLED_IN_CHN_INDI = "-----";
+        const string m_strNO_ENABLED_CHN_INDI = "-----";
         /// <summary>
         /// Range text once earlier cards have used all 64 channel numbers. It is used for inputs as
         /// well as outputs.
         /// </summary>
-        const string m_strNO_OUTPUT_RANGE_INDI = "+++++";
+        const string m_strNO_RANGE_LEFT_INDI = "+++++";
         const int m_nRANGE_MAXIMUM = 64;
         /// <summary>
         /// Smallest block of input numbers that a card with enabled inputs takes.
@@ -355,10 +355,10 @@ namespace IOModuleLib.ViewModels
         /// </summary>
         private void vValidateStageBoxCardRange(int nStageBoxCardPosition)
         {
-            int nInputLeadingZero = 0;
+            int nInputRangeStart = 0;
             int nInputOffset = 0;
             int nInputChannelsCount = 0;
-            int nOutputLeadingZero = 0;
+            int nOutputRangeStart = 0;
             int nOutputChannelsCount = 0;
 
             // Every installed slot is renumbered on each report, because a change to one card
@@ -378,7 +378,7 @@ namespace IOModuleLib.ViewModels
                     // input numbering on.
                     if (nEnabledInputChannels == 0)
                     {
-                        StageBoxSlot[nCardPosition].InputRange = m_strNO_ENABLED_IN_CHN_INDI;
+                        StageBoxSlot[nCardPosition].InputRange = m_strNO_ENABLED_CHN_INDI;
                     }
                     else
                     {
@@ -387,11 +387,11 @@ namespace IOModuleLib.ViewModels
                         // of a range.
                         if (nInputOffset >= m_nRANGE_MAXIMUM)
                         {
-                            StageBoxSlot[nCardPosition].InputRange = m_strNO_OUTPUT_RANGE_INDI;
+                            StageBoxSlot[nCardPosition].InputRange = m_strNO_RANGE_LEFT_INDI;
                         }
                         else
                         {
-                            nInputLeadingZero = nInputOffset + 1;
+                            nInputRangeStart = nInputOffset + 1;
                             nInputChannelsCount = nInputOffset + cardInfo.InputChannels;
                             // Each card with inputs takes at least 8 numbers, even if fewer are
                             // enabled. For example, 4 enabled inputs in slot A show "1-8", then 16
@@ -408,8 +408,8 @@ namespace IOModuleLib.ViewModels
                             if (nInputOffset > m_nRANGE_MAXIMUM)
                                 nInputOffset = m_nRANGE_MAXIMUM;
 
-                            StageBoxSlot[nCardPosition].InputRangeStart = nInputLeadingZero;
-                            StageBoxSlot[nCardPosition].InputRange = nInputLeadingZero + "-" + nInputOffset;
+                            StageBoxSlot[nCardPosition].InputRangeStart = nInputRangeStart;
+                            StageBoxSlot[nCardPosition].InputRange = nInputRangeStart + "-" + nInputOffset;
                             bValidInputs = true;
                         }
                     }
@@ -419,26 +419,26 @@ namespace IOModuleLib.ViewModels
                     // output numbering on.
                     if (nEnabledoutputChannels == 0)
                     {
-                        StageBoxSlot[nCardPosition].OutputRange = m_strNO_ENABLED_IN_CHN_INDI;
+                        StageBoxSlot[nCardPosition].OutputRange = m_strNO_ENABLED_CHN_INDI;
                     }
                     else
                     {
                         if (nOutputChannelsCount >= m_nRANGE_MAXIMUM)
                         {
-                            StageBoxSlot[nCardPosition].OutputRange = m_strNO_OUTPUT_RANGE_INDI;
+                            StageBoxSlot[nCardPosition].OutputRange = m_strNO_RANGE_LEFT_INDI;
                         }
                         else
                         {
                             // Output numbering has no rounding to 8. For example, 4 enabled
                             // outputs in slot A show "1-4", then 8 in slot B show "5-12".
-                            nOutputLeadingZero = nOutputChannelsCount + 1;
+                            nOutputRangeStart = nOutputChannelsCount + 1;
                             nOutputChannelsCount += nEnabledoutputChannels;
 
                             if (nOutputChannelsCount > m_nRANGE_MAXIMUM)
                                 nOutputChannelsCount = m_nRANGE_MAXIMUM;
 
-                            StageBoxSlot[nCardPosition].OutputRangeStart = nOutputLeadingZero;
-                            StageBoxSlot[nCardPosition].OutputRange = nOutputLeadingZero + "-" + nOutputChannelsCount;
+                            StageBoxSlot[nCardPosition].OutputRangeStart = nOutputRangeStart;
+                            StageBoxSlot[nCardPosition].OutputRange = nOutputRangeStart + "-" + nOutputChannelsCount;
                             bValidOutputs = true;
                         }
                     }
@@ -501,11 +501,11 @@ namespace IOModuleLib.ViewModels
             // The sender must be a CIOStageBoxSlotViewModel, or the cast throws an
             // InvalidCastException.
             CIOStageBoxSlotViewModel cardVM = (CIOStageBoxSlotViewModel)sender;
-            int nSlotCount = cardVM.SlotIndex + 1;
+            int nNextSlotIndex = cardVM.SlotIndex + 1;
             // The last slot has no neighbour, so IsNextSlotInstalled is left unchanged there.
-            if (nSlotCount < StageBoxSlot.Length)
+            if (nNextSlotIndex < StageBoxSlot.Length)
             {
-                cardVM.IsNextSlotInstalled = StageBoxSlot[nSlotCount].IsInstalled;
+                cardVM.IsNextSlotInstalled = StageBoxSlot[nNextSlotIndex].IsInstalled;
             }
         }
         #endregion
