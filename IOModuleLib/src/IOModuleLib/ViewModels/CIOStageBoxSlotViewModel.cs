@@ -87,9 +87,9 @@ namespace IOModuleLib.ViewModels {
             // for an empty one.
             var bInstalled = IOStageBoxCardSlot.Installed;
 
-            const int nCOMPACT_CARDS = 0;
+            const int nREMOVE_CARD_MENU_ID = 0;
             //Remove Card
-            StageBoxMenu.Add(vAddStageBoxSlotRemoveCardContextMenu(nCOMPACT_CARDS, "Remove card", bInstalled));
+            StageBoxMenu.Add(vAddStageBoxSlotRemoveCardContextMenu(nREMOVE_CARD_MENU_ID, "Remove card", bInstalled));
 
             //Add card
             var cardType210 = new MenuItem();
@@ -281,7 +281,7 @@ namespace IOModuleLib.ViewModels {
             var bHighlight   = false;
             var nStartRange = 0;
             // This maximum is what ChEnabled_All converts to when the entry's count is worked out.
-            var nChanCount = IOStageBoxCardSlot.CardType == EStageRackCardID.ID_MADI ?
+            var nMaxChannels = IOStageBoxCardSlot.CardType == EStageRackCardID.ID_MADI ?
                                  m_nMADI_CHANNEL_COUNT :
                                  m_nCOBRANET_CHANNEL_COUNT;
             var eDefaultMaxChans = IOStageBoxCardSlot.CardType == EStageRackCardID.ID_MADI ?
@@ -317,7 +317,7 @@ namespace IOModuleLib.ViewModels {
                 }
             }
 
-            vSetPullDownChannelList(ref listBox, ref channels, ref nChanCount, ref nStartRange, ref bHighlight);
+            vSetPullDownChannelList(ref listBox, ref channels, ref nMaxChannels, ref nStartRange, ref bHighlight);
         }
 
         private void vSetUserSelectedChannel(ref EEnabledChannels eChannels) {
@@ -507,14 +507,14 @@ namespace IOModuleLib.ViewModels {
                     // setting must fit in 4 bits to survive the ushort cast. The output setting
                     // must fit in 4 bits so it does not overlap the input bits. Only the low byte
                     // of the card type is kept.
-                    int eEnabledState = (int)eInputChannels << 12|
+                    int nEnabledState = (int)eInputChannels << 12|
                                          (int)eOutputChannels << 8;
 
                     RaiseRequestAddCard.Invoke(this,
                                                                 new CIOCardEventArgs(
                                                                     CIOModuleConfigViewModel.CurrentIndex,
                                                                     (int)VirtualSix.VirtualPhysDevStateVariables.SV_DMHX_VIRTUAL_STAGERACK_DEV_CARD_INFO,
-                                                                    (ushort) (eEnabledState |
+                                                                    (ushort) (nEnabledState |
                                                                                (byte) IOStageBoxCardSlot.CardType),
                                                                     (uint)IOStageBoxCardSlot.SlotIndex));
                 }
