@@ -519,7 +519,7 @@ namespace IOModuleLib.ViewModels
             for (int nCardPosition = 0; nCardPosition < m_nSTAGE_BOX_SLOTS; nCardPosition++)
             {
                 vUpdateSlotGridRowProperty(nCardPosition,1, m_nSINGLE_WIDTH_CARD_HEIGHT);
-                vUpdateStageBoxSlotTextBackGroundProperty(false,false,nCardPosition,m_nSINGLE_WIDTH_CARD_HEIGHT);
+                vUpdateStageBoxSlotTextBackGroundProperty(false,false,nCardPosition,1);
                 StageBoxSlot[nCardPosition].vResetStageBoxSlot();
             }
         }
