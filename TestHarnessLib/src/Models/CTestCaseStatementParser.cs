@@ -132,7 +132,7 @@ namespace TestHarnessLib.Models
                         case ETestCaseVerb.IsGlow:
                         case ETestCaseVerb.IsLed:
                             {
-                                parsedStatement.Value = -1;
+                                parsedStatement.Value = CommonData.NOT_ASSIGNED;
                                 parsedStatement.RawData = testCaseLineArray[2];
                                 break;
                             }

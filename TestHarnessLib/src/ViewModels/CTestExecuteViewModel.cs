@@ -199,7 +199,7 @@ namespace TestHarnessLib.ViewModels
                 }
 
                 // Short pause between statements so the device can settle before the next step.
-                Thread.Sleep(100);
+                Thread.Sleep(CCommonTHDelayData.nTEST_HARNESS_DELAY);
 
             }
 
