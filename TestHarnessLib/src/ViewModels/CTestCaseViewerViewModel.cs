@@ -455,7 +455,7 @@ namespace TestHarnessLib.ViewModels
                 if (!(string.IsNullOrEmpty(cTestNode.TestFileName)))
                 {
                     //Update the report
-                    oReport.vUpdateReport(cTestNode.NodeTitle + "(" + cTestNode.TestFileName + " ) : " + vGetStatusString(cTestNode.NodeTestStatus));
+                    oReport.vUpdateReport(cTestNode.NodeTitle + "(" + cTestNode.TestFileName + " ) : " + GetStatusString(cTestNode.NodeTestStatus));
 
                     // Untested and not-to-test files are listed but not counted, so the three
                     // totals can add up to fewer than the listed files.
@@ -517,7 +517,7 @@ namespace TestHarnessLib.ViewModels
             lstReportFileSummary.Add("Total TestRun Time : " + timeSpanDiff);
 
             // The overall result is the root's aggregated status, set by vUpdateParentStatus.
-            lstReportFileSummary.Add("Overall Result : " + vGetStatusString(TestCaseTreeView.TestTreeNode[0].NodeTestStatus));
+            lstReportFileSummary.Add("Overall Result : " + GetStatusString(TestCaseTreeView.TestTreeNode[0].NodeTestStatus));
 
             //Update the report file with the Summary details
             oReport.vUpdateReport(lstReportFileSummary);
@@ -540,7 +540,7 @@ namespace TestHarnessLib.ViewModels
         /// </summary>
         /// <param name="eTestCaseStatus"></param>
         /// <returns></returns>
-        private string vGetStatusString(ETestCaseStatus eTestCaseStatus)
+        private string GetStatusString(ETestCaseStatus eTestCaseStatus)
         {
             switch (eTestCaseStatus)
             {

@@ -156,7 +156,7 @@ namespace TestHarnessLib.ViewModels
         /// Runs one file's statements in order, stopping early on a stop request or at the first
         /// failed or invalid statement.
         /// </summary>
-        private ETestCaseStatus vExecuteTestCaseFile(stTestCaseQueue stTestCaseStatement)
+        private ETestCaseStatus ExecuteTestCaseFile(stTestCaseQueue stTestCaseStatement)
         {
             string strLogMessage= "Test Case Begins for the FILE : ";
             // A file made only of comments or blanks keeps this status through the loop and is
@@ -462,7 +462,7 @@ namespace TestHarnessLib.ViewModels
                         RaiseFileNameDisplay(null, new CStringEventArgs(stQueue.m_strFileName));
                     }
                    
-                    eTestCaseStatus = vExecuteTestCaseFile(stQueue);
+                    eTestCaseStatus = ExecuteTestCaseFile(stQueue);
                     if (null != RaiseUpdateTestCaseEvent)
                     {
                         RaiseUpdateTestCaseEvent(null, new CTestNodeUpdateArgs(eTestCaseStatus, nCurrentNodePos));
