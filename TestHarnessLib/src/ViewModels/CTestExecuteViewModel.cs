@@ -156,7 +156,7 @@ namespace TestHarnessLib.ViewModels
         /// Runs one file's statements in order, stopping early on a stop request or at the first
         /// failed or invalid statement.
         /// </summary>
-        private ETestCaseStatus ExecuteTestCaseFile(stTestCaseQueue stTestCaseStatement)
+        private ETestCaseStatus ExecuteTestCaseFile(stTestCaseQueue stQueue)
         {
             string strLogMessage= "Test Case Begins for the FILE : ";
             // A file made only of comments or blanks keeps this status through the loop and is
@@ -164,11 +164,11 @@ namespace TestHarnessLib.ViewModels
             ETestCaseStatus eReturn = ETestCaseStatus.E_TEST_CASE_TO_TEST;
 
             int nLine = 0;
-            vPerformLogging(strLogMessage + stTestCaseStatement.m_strFileName);
+            vPerformLogging(strLogMessage + stQueue.m_strFileName);
             // Logged before the reset, so the begin message is queued ahead of the reset's own
             // message.
             vResetConsole();
-            foreach (CTestCaseStatement currentStatement in stTestCaseStatement.m_queTestCaseStatement)
+            foreach (CTestCaseStatement currentStatement in stQueue.m_queTestCaseStatement)
             {
                 if (IsStopExecution)
                 {
