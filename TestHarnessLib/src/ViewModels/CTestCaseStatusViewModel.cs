@@ -432,22 +432,22 @@ namespace TestHarnessLib.ViewModels
         /// <summary>
         /// To update string type diff status in diffstatus dictionaries
         /// </summary>
-        /// <param name="CaptureLedDict"></param>
-        /// <param name="CurrentLedDict"></param>
-        /// <param name="DiffLedDict"></param>
-        private void vGetStringDiffs(Dictionary<int, string> CaptureLedDict,
-                        Dictionary<int, string> CurrentLedDict, Dictionary<int, string> DiffLedDict)
+        /// <param name="CaptureDict"></param>
+        /// <param name="CurrentDict"></param>
+        /// <param name="DiffDict"></param>
+        private void vGetStringDiffs(Dictionary<int, string> CaptureDict,
+                        Dictionary<int, string> CurrentDict, Dictionary<int, string> DiffDict)
         {
             // Every key in the captured dictionary must also be in the current one, or the indexer
             // throws KeyNotFoundException. Keys present only in the current dictionary are never
             // reported.
-            foreach (KeyValuePair<int, string> entry in CaptureLedDict)
+            foreach (KeyValuePair<int, string> entry in CaptureDict)
             {
                 // Ordinal, case-sensitive comparison. The diff keeps the current value: captured
                 // {3:"A"} and current {3:"B"} give diff {3:"B"}.
-                if (entry.Value != CurrentLedDict[entry.Key])
+                if (entry.Value != CurrentDict[entry.Key])
                 {
-                    DiffLedDict[entry.Key] = CurrentLedDict[entry.Key];
+                    DiffDict[entry.Key] = CurrentDict[entry.Key];
                 }
             }
         }
@@ -455,22 +455,22 @@ namespace TestHarnessLib.ViewModels
         /// <summary>
         /// To update encoder diff status in diffstatus dictionaries
         /// </summary>
-        /// <param name="CaptureLedDict"></param>
-        /// <param name="CurrentLedDict"></param>
-        /// <param name="DiffLedDict"></param>
-        private void vGetEncoderDiffs(Dictionary<int, int[]> CaptureLedDict,
-                        Dictionary<int, int[]> CurrentLedDict, Dictionary<int, int[]> DiffLedDict)
+        /// <param name="CaptureDict"></param>
+        /// <param name="CurrentDict"></param>
+        /// <param name="DiffDict"></param>
+        private void vGetEncoderDiffs(Dictionary<int, int[]> CaptureDict,
+                        Dictionary<int, int[]> CurrentDict, Dictionary<int, int[]> DiffDict)
         {
             // Declared outside the loop, so it must be reset after each reported entry or every
             // later entry would be reported too.
             bool bValueDiff = false;
-            foreach (KeyValuePair<int, int[]> entry in CaptureLedDict)
+            foreach (KeyValuePair<int, int[]> entry in CaptureDict)
             {
                 // Only the first 15 elements are compared; both arrays must hold at least 15, or
                 // IndexOutOfRangeException is thrown.
                 for (int nIndex = 0; nIndex < 15; nIndex++)
                 {
-                    if (entry.Value[nIndex] != CurrentLedDict[entry.Key][nIndex])
+                    if (entry.Value[nIndex] != CurrentDict[entry.Key][nIndex])
                     {
                         bValueDiff = true;
                         break;
@@ -480,10 +480,10 @@ namespace TestHarnessLib.ViewModels
                 if (bValueDiff)
                 {
                     // A fresh array, so the diff does not share the current snapshot's array.
-                    DiffLedDict[entry.Key] = new int[15];
+                    DiffDict[entry.Key] = new int[15];
                     for (int nIndex = 0; nIndex < 15; nIndex++)
                     {
-                        DiffLedDict[entry.Key][nIndex] = CurrentLedDict[entry.Key][nIndex];
+                        DiffDict[entry.Key][nIndex] = CurrentDict[entry.Key][nIndex];
                     }
                     bValueDiff = false;
                 }
@@ -493,19 +493,19 @@ namespace TestHarnessLib.ViewModels
         /// <summary>
         /// To update Fader diff status in diffstatus dictionaries
         /// </summary>
-        /// <param name="CaptureLedDict"></param>
-        /// <param name="CurrentLedDict"></param>
-        /// <param name="DiffLedDict"></param>
-        private void vGetFaderDiffs(Dictionary<int, int> CaptureLedDict,
-                        Dictionary<int, int> CurrentLedDict, Dictionary<int, int> DiffLedDict)
+        /// <param name="CaptureDict"></param>
+        /// <param name="CurrentDict"></param>
+        /// <param name="DiffDict"></param>
+        private void vGetFaderDiffs(Dictionary<int, int> CaptureDict,
+                        Dictionary<int, int> CurrentDict, Dictionary<int, int> DiffDict)
         {
             // Same rules as vGetStringDiffs: the current dictionary must hold every captured key,
             // and the diff keeps the current value.
-            foreach (KeyValuePair<int, int> entry in CaptureLedDict)
+            foreach (KeyValuePair<int, int> entry in CaptureDict)
             {
-                if (entry.Value != CurrentLedDict[entry.Key])
+                if (entry.Value != CurrentDict[entry.Key])
                 {
-                    DiffLedDict[entry.Key] = CurrentLedDict[entry.Key];
+                    DiffDict[entry.Key] = CurrentDict[entry.Key];
                 }
             }
         }
