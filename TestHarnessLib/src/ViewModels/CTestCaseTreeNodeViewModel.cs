@@ -184,21 +184,21 @@ namespace TestHarnessLib.ViewModels
 
 		private void vConstructMenuItem ()
 		{
-			MenuItem mi = new MenuItem ();
-			TestNodeMenu.Add ( mi );
+			MenuItem miEdit = new MenuItem ();
+			TestNodeMenu.Add ( miEdit );
 			// vOnMenuItemClicked dispatches on these exact header strings, so both places must
 			// change together.
-			mi.Header = "Edit";
-			mi.IsEnabled = true;
-			mi.Click -= vOnMenuItemClicked;
-			mi.Click += vOnMenuItemClicked;
+			miEdit.Header = "Edit";
+			miEdit.IsEnabled = true;
+			miEdit.Click -= vOnMenuItemClicked;
+			miEdit.Click += vOnMenuItemClicked;
 	
-			MenuItem mi1 = new MenuItem();
-			TestNodeMenu.Add ( mi1 );
-			mi1.Header = "Delete";
-			mi1.IsEnabled = true;
-			mi1.Click -= vOnMenuItemClicked;
-			mi1.Click += vOnMenuItemClicked;
+			MenuItem miDelete = new MenuItem();
+			TestNodeMenu.Add ( miDelete );
+			miDelete.Header = "Delete";
+			miDelete.IsEnabled = true;
+			miDelete.Click -= vOnMenuItemClicked;
+			miDelete.Click += vOnMenuItemClicked;
 		}
 
 		// For Line Splitting
