@@ -261,10 +261,10 @@ namespace TestHarnessLib.ViewModels
 							}
 							nIndex = ( -1 == qouteIdx ) ? strLeft.Length : qouteIdx + 1 ;
 						}
-						string strRight = strLeft.Substring ( 0, nIndex ) ;
+						string strWord = strLeft.Substring ( 0, nIndex ) ;
 						int nRightLen = nLen - nIndex ;
 						strLeft = strLeft.Substring ( nIndex, nRightLen ).Trim () ;
-						outList.Add ( strRight.Trim ( new Char [] { '"' } ) ) ;
+						outList.Add ( strWord.Trim ( new Char [] { '"' } ) ) ;
 
 						nLen = strLeft.Length ;
 						nIndex = strLeft.IndexOfAny ( new Char [] { ' ', '\t' } ) ;
