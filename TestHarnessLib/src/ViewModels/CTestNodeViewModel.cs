@@ -115,13 +115,8 @@ namespace TestHarnessLib.ViewModels
 
 		public int nTestCaseCount ()
 		{
-			int nTestCount = 0 ;
-
 			// Only the first top-level node is counted, and an empty tree makes this index throw.
-			CTestCaseTreeNodeViewModel TestBranch = TestTreeNode [0] ;
-			nTestCount = TestBranch.nToTestCount () ;
-
-			return nTestCount ;
+			return TestTreeNode [0].nToTestCount () ;
 		}
 		public ObservableCollection<CTestCaseTreeNodeViewModel> TestTreeNode
 		{
