@@ -273,19 +273,19 @@ namespace TestHarnessLib.ViewModels
         /// </summary>
         /// <param name="cTestCaseNode"></param>
         /// <param name="eTestCaseStatus"></param>
-        /// <param name="nNodeValue"></param>
-        private void vUpdateTestCaseNode(CTestCaseTreeNodeViewModel cTestCaseNode, ETestCaseStatus eTestCaseStatus, int nNodeValue)
+        /// <param name="nNodeIndex"></param>
+        private void vUpdateTestCaseNode(CTestCaseTreeNodeViewModel cTestCaseNode, ETestCaseStatus eTestCaseStatus, int nNodeIndex)
         {
             // Walks the same checked nodes in the same order as vGetTestCaseStatement, so the
             // index counts queued files. Example: checked leaves A, B and C with files give A=0,
-            // B=1, C=2, and nNodeValue 1 updates B.
+            // B=1, C=2, and nNodeIndex 1 updates B.
             if ((cTestCaseNode.IsNodeChecked) == true)
             {
                 if (!(string.IsNullOrEmpty(cTestCaseNode.TestFileName)))
                 {
                     // The walk does not stop at the match; later nodes are visited and only
                     // advance the counter.
-                    if (m_nTestNodeIndex == nNodeValue)
+                    if (m_nTestNodeIndex == nNodeIndex)
                     {
                         cTestCaseNode.NodeTestStatus = eTestCaseStatus;
                         vUpdateTestCaseNodeStatus(cTestCaseNode, eTestCaseStatus);
@@ -301,7 +301,7 @@ namespace TestHarnessLib.ViewModels
 
                 foreach (var Node in cTestCaseNode.TestBranch)
                 {
-                    vUpdateTestCaseNode(Node, eTestCaseStatus, nNodeValue);
+                    vUpdateTestCaseNode(Node, eTestCaseStatus, nNodeIndex);
                 }
             }
         }
