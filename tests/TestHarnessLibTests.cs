@@ -98,11 +98,11 @@ namespace VirtualExpression.Tests
         public void ReportViewer_WritesLinesUntilCleared()
         {
             string strPath = Path.GetTempFileName();
-            CTestCaseReportViewer.LogInstance.vInstantiateReport(strPath);
-            CTestCaseReportViewer.LogInstance.vUpdateReport("title");
-            CTestCaseReportViewer.LogInstance.vUpdateReport(new List<string> { "A(a.txt ) : PASSED", "B(b.txt ) : FAILED" });
-            CTestCaseReportViewer.LogInstance.vClearReport();
-            CTestCaseReportViewer.LogInstance.vUpdateReport("dropped");
+            CTestCaseReportViewer.ReportInstance.vInstantiateReport(strPath);
+            CTestCaseReportViewer.ReportInstance.vUpdateReport("title");
+            CTestCaseReportViewer.ReportInstance.vUpdateReport(new List<string> { "A(a.txt ) : PASSED", "B(b.txt ) : FAILED" });
+            CTestCaseReportViewer.ReportInstance.vClearReport();
+            CTestCaseReportViewer.ReportInstance.vUpdateReport("dropped");
 
             Assert.Equal(new[] { "title", "A(a.txt ) : PASSED", "B(b.txt ) : FAILED" }, File.ReadAllLines(strPath));
             File.Delete(strPath);

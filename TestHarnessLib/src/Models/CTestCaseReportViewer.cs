@@ -11,7 +11,7 @@ namespace TestHarnessLib.Models
 		// Functions
 		private CTestCaseReportViewer ()
 		{
-			// Private so that LogInstance is the only way to get an instance.
+			// Private so that ReportInstance is the only way to get an instance.
 			m_ReportFile = null ;
 			m_ReportViewer = null;
 		}
@@ -65,14 +65,14 @@ namespace TestHarnessLib.Models
 				{
 					m_ReportViewer.ReportFile.Close () ;
 				}
-				// The instance is dropped too, so the next LogInstance starts with no file open.
+				// The instance is dropped too, so the next ReportInstance starts with no file open.
 				m_ReportViewer.ReportFile = null ;
 				m_ReportViewer = null ;
 			}
 		}
 		
 		// Properties
-		public static CTestCaseReportViewer LogInstance
+		public static CTestCaseReportViewer ReportInstance
 		{
 			get
 			{
@@ -82,7 +82,7 @@ namespace TestHarnessLib.Models
 				}
 				return m_ReportViewer;
 			}
-		}	// LogInstance
+		}	// ReportInstance
 
 		public StreamWriter ReportFile
 		{

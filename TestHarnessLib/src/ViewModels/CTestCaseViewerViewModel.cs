@@ -428,7 +428,7 @@ namespace TestHarnessLib.ViewModels
             lstReportFileData.Add("\n");
 
             //Initialize the Report/Log file and update the environment variable first lines to corresponding files
-            CTestCaseReportViewer.LogInstance.vUpdateReport(lstReportFileData);
+            CTestCaseReportViewer.ReportInstance.vUpdateReport(lstReportFileData);
             // Must come after the report update: the title stays in the report and the log gets
             // only the environment lines.
             lstReportFileData.RemoveAt(0);
@@ -446,7 +446,7 @@ namespace TestHarnessLib.ViewModels
         private void vGenerateTreeReport(CTestCaseTreeNodeViewModel cTestNode, ref int nPassedCount, ref int nFailedCount, ref int nInvalidCount)
         {
             //Use Singleton call to update the report with the node title and the corresponding test status
-            CTestCaseReportViewer oReport = CTestCaseReportViewer.LogInstance;
+            CTestCaseReportViewer oReport = CTestCaseReportViewer.ReportInstance;
 
             // Only checked nodes are reported, and an unchecked node hides its whole subtree from
             // the counts.
@@ -499,7 +499,7 @@ namespace TestHarnessLib.ViewModels
         private void vGenerateReportSummary(int nPassedCount, int nFailedCount, int nInvalidCount)
         {
             //Use Singleton call to update the report
-            CTestCaseReportViewer oReport = CTestCaseReportViewer.LogInstance;
+            CTestCaseReportViewer oReport = CTestCaseReportViewer.ReportInstance;
 
             List<string> lstReportFileSummary = new List<string>();
             lstReportFileSummary.Add(oReport.ReportFile.NewLine);
@@ -654,7 +654,7 @@ namespace TestHarnessLib.ViewModels
             m_strReportFileName = CommonData.TEST_NODE_FILE_PATH + "\\VTH." + m_strConsoleType + ".report.txt";
 
             //Initializes report file.
-            CTestCaseReportViewer.LogInstance.vInstantiateReport(m_strReportFileName);
+            CTestCaseReportViewer.ReportInstance.vInstantiateReport(m_strReportFileName);
 
             //Write into Report/Log files.
             vWriteIntoFiles();           
