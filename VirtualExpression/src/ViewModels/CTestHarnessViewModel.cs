@@ -87,7 +87,7 @@ namespace VirtualExpression.ViewModels
         private bool CheckWidgetBounds(int nControlID, EWidgetBounds eWidgetBounds)
         {
             bool bWithinBounds = false;
-            if (65535 != nControlID)
+            if ((int)EExpressionControlID.E_EXPRESSION_CONTROL_INVALID != nControlID)
             {
                 switch(eWidgetBounds)
                 {
@@ -195,7 +195,7 @@ namespace VirtualExpression.ViewModels
                 System.Threading.Thread.Sleep(100);
                 // Fader IDs 61 to 92 are moved to 247 to 278 for the position check. For example
                 // fader 61 gives 247 and fader 70 gives 256.
-                nRotateData = 247 + (nControlID - 61);
+                nRotateData = (int)EExpressionResponseID.E_EXPRESSION_RESPONSE_FADER_01 + (nControlID - (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_01);
 
                 // The verify check uses the unshifted value from the test step, not the 1024-based
                 // value that was sent.
@@ -289,7 +289,7 @@ namespace VirtualExpression.ViewModels
             {
                 // The last method call was did not find a physical LED, so we will attempt to find a response ID.
                 nControlID = GetResponseID(ExecuteEventArgs.ObjectName);
-                if (65535 != nControlID)
+                if ((int)EExpressionResponseID.E_EXPRESSION_RESPONSE_INVALID != nControlID)
                 {
                     vVerifyConsoleEvent(sender, EExecuteVerifyEvent.E_VERIFY_LED_COLOR, nControlID, ELedControlType.E_DISPLAY_LED_CONTROL, ExecuteEventArgs.RawData);
                 }
