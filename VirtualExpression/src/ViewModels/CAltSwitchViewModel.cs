@@ -5,6 +5,7 @@ using VirtualExpression.Event_Handlers;
 using VirtualUserControlLib.Common;
 using VirtualExpression.TestHarness;
 using VirtualExpression.Common;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -39,7 +40,7 @@ namespace VirtualExpression.ViewModels
         public CAltSwitchViewModel()
         {
             m_cAltSwitch = new CButtonViewModel(eButtonColor.E_COL_YELLOW, eButtonColor.E_COL_BLUE, "ALT",
-                238);
+                (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ALT_FUNCTION);
             m_cAltSwitch.SetFontSize = 14d;
         }
 

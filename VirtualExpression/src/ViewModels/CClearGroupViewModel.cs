@@ -6,6 +6,7 @@ using System.Windows.Media;
 using VirtualExpression.Models;
 using VirtualExpression.Common;
 using VirtualExpression.Event_Handlers;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -20,8 +21,8 @@ namespace VirtualExpression.ViewModels
 		public CClearGroupViewModel()
 		{
 			m_cClearBtnGroup = new CButtonViewModel[m_nSOLOCLRBtnCount];
-			m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "CLR", 240);
-			m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.E_COL_YELLOW, eButtonColor.E_COL_GREEN, "SOLO CLR", 239);
+			m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.E_COL_WHITE, eButtonColor.E_COL_GREEN, "CLR", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_CLEAR);
+			m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.E_COL_YELLOW, eButtonColor.E_COL_GREEN, "SOLO CLR", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_CLEAR_SOLO);
 			// Runs after both array slots are filled, because it indexes both elements.
 			vSetSwitchFontSize();
 		}

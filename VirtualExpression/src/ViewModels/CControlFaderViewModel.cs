@@ -6,6 +6,7 @@ using VirtualExpression.Models;
 using VirtualUserControlLib.Common;
 using VirtualUserControlLib.ViewModels;
 using System.ComponentModel;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -135,7 +136,7 @@ namespace VirtualExpression.ViewModels
             // release.
             CVirtualConsoleInterface.IStartComms.SendHardwareEvent
                         (
-                                125 + nFaderStrip,    //Select console channel.
+                                (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_01 + nFaderStrip,    //Select console channel.
                                 bMouseDown == true ? 1 : 0
                         );
         }

@@ -11,6 +11,7 @@ using VirtualExpression.Models;
 using VirtualExpression.Event_Handlers;
 using VirtualExpression.Common;
 using VirtualExpression.TestHarness;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -62,9 +63,9 @@ namespace VirtualExpression.ViewModels
 				"NEXT", (int)ePortID.TOUCH_NEXT,
 				"RECALL", (int)ePortID.TOUCH_RECALL,
 				"LEX", (int)ePortID.TOUCH_LEX,
-				241,
+				(int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LEXICON_TAP_01,
 				(int)ePortID.TOUCH_NAV,
-				55,
+				(int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_LEX_01,
 				bmLexDLLogoImage,
 				new SolidColorBrush(new Color() { R = 4, G = 59, B = 81, A = 255 }));
 

@@ -8,6 +8,7 @@ using VirtualExpression.Models;
 using VirtualExpression.Common;
 using VirtualExpression.TestHarness;
 using VirtualExpression.Event_Handlers;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 	{
@@ -44,12 +45,12 @@ namespace VirtualExpression.ViewModels
 			m_FaderLayerSwitch = new Dictionary<EFaderSwitchIndex, CButtonViewModel>();
 			// Control IDs 187 to 192 are the tags that incoming LED updates are matched against
 			// and that presses are sent with.
-			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_A] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "IN A", 187);
-			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_B] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "IN B", 188);
-			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_BUS] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "BUS", 189);
-			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_MTX] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "MTX", 190);                      
-			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_LO] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_YELLOW, "GEQ\nLO", 191);
-			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_YELLOW, "GEQ\nHI", 192);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_A] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "IN A", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_A);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_IN_B] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "IN B", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_B);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_BUS] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "BUS", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_C);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_MTX] = new CButtonViewModel(eButtonColor.E_COL_ORANGE, eButtonColor.E_COL_RED, "MTX", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_D);                      
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_LO] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_YELLOW, "GEQ\nLO", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_GEQ_LO);
+			m_FaderLayerSwitch[EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_YELLOW, "GEQ\nHI", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_LAYER_GEQ_HI);
 
 			// This runs after all six buttons are in the dictionary, because an earlier lookup
 			// would throw KeyNotFoundException.

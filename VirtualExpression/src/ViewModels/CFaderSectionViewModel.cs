@@ -10,6 +10,7 @@ using VirtualExpression.TestHarness;
 using VirtualExpression.Views;
 using VirtualUserControlLib.Common;
 using VirtualUserControlLib.ViewModels;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -107,10 +108,10 @@ namespace VirtualExpression.ViewModels
                 // there are at most 32 bays. Bay 0 gets 61, 93, 125 and 157; bay 31 gets 92, 124,
                 // 156 and 188. The next two arguments are the zero-based and one-based bay index.
                 CVirtualFaderStripViewModel cfader = new CVirtualFaderStripViewModel("FaderStrip" + (nFaderCount + 1),
-                                                                                         61 + nFaderCount,
-                                                                                         93 + nFaderCount,
-                                                                                         125 + nFaderCount,
-                                                                                         157 + nFaderCount,
+                                                                                         (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_01 + nFaderCount,
+                                                                                         (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_01 + nFaderCount,
+                                                                                         (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_01 + nFaderCount,
+                                                                                         (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SOLO_01 + nFaderCount,
                                                                                          nFaderCount,
                                                                                          nFaderCount + 1,
                                                                                          ControlColorProperty.m_stfad_style,

@@ -9,6 +9,7 @@ using VirtualUserControlLib.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -42,31 +43,31 @@ namespace VirtualExpression.ViewModels
             // Encoders are found later only by matching EncoderTag against a control ID, with the
             // first match taken. Keep each encoder's tag distinct when adding or renumbering
             // entries, and add every EFatSectEncoder value, or the tag loops throw.
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_GAIN_ENCODER] = new CRotaryEncoderViewModel(30);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_HPF_ENCODER] = new CRotaryEncoderViewModel(31);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_ATTACK_ENCODER] = new CRotaryEncoderViewModel(32);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_RELEASE_ENCODER] = new CRotaryEncoderViewModel(33);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_DEPTH_ENCODER] = new CRotaryEncoderViewModel(34);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_THRESHOLD_ENCODER] = new CRotaryEncoderViewModel(35);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_LPF_ENCODER] = new CRotaryEncoderViewModel(36);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_HPF_ENCODER] = new CRotaryEncoderViewModel(37);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_ATTACK_ENCODER] = new CRotaryEncoderViewModel(38);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RELEASE_ENCODER] = new CRotaryEncoderViewModel(39);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_GAIN_ENCODER] = new CRotaryEncoderViewModel(40);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_THRESHOLD_ENCODER] = new CRotaryEncoderViewModel(41);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RATIO_ENCODER] = new CRotaryEncoderViewModel(42);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_GAIN_ENCODER] = new CRotaryEncoderViewModel(43);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_FREQ_ENCODER] = new CRotaryEncoderViewModel(44);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_GAIN_ENCODER] = new CRotaryEncoderViewModel(45);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_FREQ_ENCODER] = new CRotaryEncoderViewModel(46);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_Q_ENCODER] = new CRotaryEncoderViewModel(47);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_GAIN_ENCODER] = new CRotaryEncoderViewModel(48);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_FREQ_ENCODER] = new CRotaryEncoderViewModel(49);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_Q_ENCODER] = new CRotaryEncoderViewModel(50);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_GAIN_ENCODER] = new CRotaryEncoderViewModel(51);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_FREQ_ENCODER] = new CRotaryEncoderViewModel(52);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_DELAY_ENCODER] = new CRotaryEncoderViewModel(53);
-            m_RotaryEncoder[EFatSectEncoder.E_FAT_PAN_ENCODER] = new CRotaryEncoderViewModel(54);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_GAIN_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_IN_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_IN_HPF_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_IN_HPF);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_ATTACK_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GATE_ATTACK);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_RELEASE_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GATE_RELEASE);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_DEPTH_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GATE_DEPTH);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_THRESHOLD_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GATE_THRESHOLD);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_LPF_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GATE_SC_LPF);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_GATE_SC_HPF_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_GATE_SC_HPF);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_ATTACK_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_COMP_ATTACK);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RELEASE_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_COMP_RELEASE);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_GAIN_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_COMP_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_THRESHOLD_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_COMP_THRESHOLD);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_COMP_RATIO_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_COMP_RATIO);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_GAIN_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_HF_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HF_FREQ_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_HF_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_GAIN_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_HI_MID_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_FREQ_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_HI_MID_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_HI_MID_Q_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_HI_MID_Q);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_GAIN_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_LO_MID_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_FREQ_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_LO_MID_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LO_MID_Q_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_LO_MID_Q);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_GAIN_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_LF_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_EQ_LF_FREQ_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_EQ_LF_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_DELAY_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_DELAY);
+            m_RotaryEncoder[EFatSectEncoder.E_FAT_PAN_ENCODER] = new CRotaryEncoderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_PAN);
         }
 
         private void vInitializeSwitches()
@@ -79,40 +80,40 @@ namespace VirtualExpression.ViewModels
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_48V] = new CButtonViewModel(eButtonColor.E_COL_GREEN,
                                                                                   eButtonColor.E_COL_NONE,
                                                                                   "48V",
-                                                                                  223);
+                                                                                  (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_48V);
 
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_PHASE] = new CButtonViewModel(eButtonColor.E_COL_RED,
                                                                                      eButtonColor.E_COL_NONE,
                                                                                      "Ø",
-                                                                                     224);
+                                                                                     (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_PHASE);
 
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_HPF] = new CButtonViewModel(eButtonColor.E_COL_BLUE,
                                                                                   eButtonColor.E_COL_NONE,
                                                                                   "HPF",
-                                                                                  225);
+                                                                                  (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_FILTERS);
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_GATE] = new CButtonViewModel(eButtonColor.E_COL_ORANGE,
                                                                                   eButtonColor.E_COL_NONE,
                                                                                   "GATE",
-                                                                                  226);
+                                                                                  (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_GATE);
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_COMP] = new CButtonViewModel(eButtonColor.E_COL_ORANGE,
                                                                                   eButtonColor.E_COL_NONE,
                                                                                   "COMP",
-                                                                                  227);
+                                                                                  (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_COMPRESSOR);
 
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_EQ] = new CButtonViewModel(eButtonColor.E_COL_GREEN,
                                                                                       eButtonColor.E_COL_NONE,
                                                                                       "EQ",
-                                                                                      228);
+                                                                                      (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_EQ);
 
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_LR] = new CButtonViewModel(eButtonColor.E_COL_RED,
                                                                                   eButtonColor.E_COL_NONE,
                                                                                   "LR",
-                                                                                  229);
+                                                                                  (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_LR);
 
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO] = new CButtonViewModel(eButtonColor.E_COL_RED,
                                                                                 eButtonColor.E_COL_NONE,
                                                                                 "MONO",
-                                                                                230);
+                                                                                (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_FAT_CHANNEL_MONO);
 
             // This must run after every switch above is added, because it indexes each key
             // directly and would throw on one not yet present.

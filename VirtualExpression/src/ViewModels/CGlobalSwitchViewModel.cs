@@ -12,6 +12,7 @@ using VirtualExpression.Views;
 using VirtualExpression.Event_Handlers;
 using VirtualExpression.TestHarness;
 using VirtualExpression.Models;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -29,13 +30,13 @@ namespace VirtualExpression.ViewModels
             // IDs 198 to 200 follow the mute-group IDs 193 to 197, so the two sections never share
             // an ID.
             m_cGlobalswitch[0] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_WHITE,
-                                                 "GAIN", 198 );
+                                                 "GAIN", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_GLOBAL_GAINS );
 
             m_cGlobalswitch[1] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_WHITE,
-                                                 "FLT", 199 );
+                                                 "FLT", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_GLOBAL_FILTERS );
 
             m_cGlobalswitch[2] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_WHITE,
-                                                 "PAN", 200);
+                                                 "PAN", (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_GLOBAL_PANS);
             vSetSwitchFontSize();
         }
         

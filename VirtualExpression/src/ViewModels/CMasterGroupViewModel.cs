@@ -7,6 +7,7 @@ using VirtualExpression.Models;
 using VirtualExpression.TestHarness;
 using VirtualUserControlLib.Common;
 using VirtualUserControlLib.ViewModels;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -48,22 +49,22 @@ namespace VirtualExpression.ViewModels
             m_cCaptureState = CCaptureState.CaptureStateInstance;
 
             // create an instance of fader channel LR
-            m_cLRFader = new CVirtualFaderViewModel(91, ControlColorProperty.m_stfad_style,
+            m_cLRFader = new CVirtualFaderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_LR, ControlColorProperty.m_stfad_style,
                 ControlColorProperty.m_dbfad_OFF, ControlColorProperty.m_dseGlo_OFF, ControlColorProperty.m_imgFaderCap);
 
             // create an instance of fader channel MONO SEL
-            m_cMONOFader = new CVirtualFaderViewModel(92, ControlColorProperty.m_stfad_style,
+            m_cMONOFader = new CVirtualFaderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_MONO, ControlColorProperty.m_stfad_style,
                 ControlColorProperty.m_dbfad_OFF, ControlColorProperty.m_dseGlo_OFF, ControlColorProperty.m_imgFaderCap);
 
             // create instances of the LR and MONO ON/SEL switches
             m_cLRChannelONBtn = new CButtonViewModel(eButtonColor.E_COL_GREEN, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_ON_BUTTON_LABEL,
-                                                        123);
+                                                        (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_LR);
             m_cLRChannelSELBtn = new CButtonViewModel(eButtonColor.E_COL_RED, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_SEL_BUTTON_LABEL,
-                                                        155);
+                                                        (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_LR);
             m_cMONOChannelONBtn = new CButtonViewModel(eButtonColor.E_COL_GREEN, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_ON_BUTTON_LABEL,
-                                                        124);
+                                                        (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_ON_MONO);
             m_cMONOChannelSELBtn = new CButtonViewModel(eButtonColor.E_COL_RED, eButtonColor.E_COL_GREEN, CBaseControlProperty.STR_SEL_BUTTON_LABEL,
-                                                        156);
+                                                        (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_SEL_MONO);
         }
 
         #endregion

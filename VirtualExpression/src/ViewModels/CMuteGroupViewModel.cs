@@ -10,6 +10,7 @@ using VirtualExpression.Views;
 using VirtualExpression.Event_Handlers;
 using VirtualExpression.TestHarness;
 using VirtualExpression.Models;
+using nsVirtualApiExpression;
 
 namespace VirtualExpression.ViewModels
 {
@@ -33,19 +34,19 @@ namespace VirtualExpression.ViewModels
             // Control IDs 193 to 197 follow array order. The global switches continue from 198, so
             // lookups by ID never overlap.
             m_cMuteBtnGrp[0] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
-                                                 "SETUP",    193);
+                                                 "SETUP",    (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_SETUP);
 
             m_cMuteBtnGrp[1] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
-                                                 "1",    194);
+                                                 "1",    (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_01);
 
             m_cMuteBtnGrp[2] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
-                                                 "2",    195);
+                                                 "2",    (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_02);
 
             m_cMuteBtnGrp[3] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
-                                                 "3",    196);
+                                                 "3",    (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_03);
             
             m_cMuteBtnGrp[4] = new CButtonViewModel(eButtonColor.E_COL_NONE,         eButtonColor.E_COL_WHITE,
-                                                 "4",    197);
+                                                 "4",    (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_SWITCH_MUTE_04);
             // Runs after all five buttons exist, since it writes to every slot.
             vSetSwitchFontSize();
         }
