@@ -37,11 +37,11 @@ internal class CVirtualExpConsole : VCommonConsoleLib.Interfaces.IConsoleFactory
 		switch (eConsoleVariant)
 			{
 			case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_16:
-				return 14;
+				return CommonVirtualData.nFADER_CHANNEL_16;
 			case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_24:
-				return 22;
+				return CommonVirtualData.nFADER_CHANNEL_24;
 			case EConsoleVariant.E_CONSOLE_TYPE_SI_CONSOLE_32:
-				return 30;
+				return CommonVirtualData.nFADER_CHANNEL_32;
 			// An unknown variant gives zero layer faders instead of throwing.
 			default:
 				return 0;
