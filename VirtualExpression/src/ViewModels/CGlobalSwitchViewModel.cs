@@ -13,6 +13,7 @@ using VirtualExpression.Event_Handlers;
 using VirtualExpression.TestHarness;
 using VirtualExpression.Models;
 using nsVirtualApiExpression;
+using VCommonConsoleLib.Common;
 
 namespace VirtualExpression.ViewModels
 {
@@ -26,7 +27,7 @@ namespace VirtualExpression.ViewModels
         public CGlobalSwitchViewModel()
         {
             //Setting Section
-            m_cGlobalswitch = new CButtonViewModel[3];
+            m_cGlobalswitch = new CButtonViewModel[CommonVirtualData.nGLOBAL_SWITCH_COUNT];
             // IDs 198 to 200 follow the mute-group IDs 193 to 197, so the two sections never share
             // an ID.
             m_cGlobalswitch[0] = new CButtonViewModel(eButtonColor.E_COL_NONE, eButtonColor.E_COL_WHITE,
@@ -54,9 +55,7 @@ namespace VirtualExpression.ViewModels
         {
             try
             {
-                // The bound 3 is the array length. If the array changes size, this loop and the
-                // two below must change with it.
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < CommonVirtualData.nGLOBAL_SWITCH_COUNT; i++)
                 {
                     if (nControlID == m_cGlobalswitch[i].ButtonTag)
                     {
@@ -80,7 +79,7 @@ namespace VirtualExpression.ViewModels
         public SolidColorBrush GetGlobalSwitchesLed(int nControlID)
         {
             SolidColorBrush scbColor = ControlColorProperty.m_scbColor_OFF;
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < CommonVirtualData.nGLOBAL_SWITCH_COUNT; i++)
             {
                 if (nControlID == m_cGlobalswitch[i].ButtonTag)
                 {
@@ -98,7 +97,7 @@ namespace VirtualExpression.ViewModels
         {
             CCaptureState objCapState = CCaptureState.CaptureStateInstance;
             
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < CommonVirtualData.nGLOBAL_SWITCH_COUNT; i++)
             {            
                 objCapState.vCaptureState(DictLEDStatus, m_cGlobalswitch[i].ButtonTag, StringColorData.GetColorString(m_cGlobalswitch[i].ButtonBackGround));
             }
