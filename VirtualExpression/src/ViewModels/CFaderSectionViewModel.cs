@@ -95,7 +95,7 @@ namespace VirtualExpression.ViewModels
                 // Only the last 14 bays get a frequency image. With 30 bays, bays 16 to 29
                 // (zero-based) get images 1 to 14. With fewer than 14 bays, every bay gets one,
                 // starting at image 1.
-                if (nFaderCount >= m_nTotalFaderBayCount - 14)
+                if (nFaderCount >= m_nTotalFaderBayCount - CVirtualControlCommonData.nGEQ_Bands)
                 {
                     faderBottomLight = new BitmapImage();
                     faderBottomLight.BeginInit();
