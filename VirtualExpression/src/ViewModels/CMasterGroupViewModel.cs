@@ -161,13 +161,12 @@ namespace VirtualExpression.ViewModels
             {
                 if (nFaderControlID == m_cLRFader.FaderTag)
                 {
-                    // Every int converts to double exactly.
-                    m_cLRFader.SliderValue  = (double)nData;
+                    m_cLRFader.SliderValue  = nData;
                     bFlag = true;
                 }
                 else if (nFaderControlID == m_cMONOFader.FaderTag)
                 {
-                    m_cMONOFader.SliderValue = (double)nData;
+                    m_cMONOFader.SliderValue = nData;
                     bFlag = true;
                 }
             }
