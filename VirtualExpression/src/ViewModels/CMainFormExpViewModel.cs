@@ -57,7 +57,7 @@ namespace VirtualExpression.ViewModels
             m_cFaderSection = new CFaderSectionViewModel();
             // The control section takes the strips and master controls built just above.
             m_cControlSection = new CControlFaderViewModel(FaderList, LRChannelONSwitch, LRChannelSELSwitch, FaderChannelLR,
-                                                           MONOChannelONSwitch, MONOChannelSELSwitch, FaderMONOSEL);
+                                                           MONOChannelONSwitch, MONOChannelSELSwitch, FaderChannelMono);
             // AboutWindow Initializion
             m_cAboutWindowViewModel = new CAboutWindowViewModel(EventLogger.AssemblyTitle, EventLogger.AssemblyCopyrightHolder, EventLogger.AssemblyVersion, EventLogger.DllVersion);
             // Documentation Window
@@ -114,8 +114,8 @@ namespace VirtualExpression.ViewModels
             // handlers, which must tell the controls apart from the event each one raises.
             FaderChannelLR.RaiseSliderEvent += m_cMasterGrpCntrl.Handle.OnFaderSliderPressEvent;
             FaderChannelLR.RaiseSliderDragEvent += m_cMasterGrpCntrl.Handle.OnFaderSliderDragEvent;
-            FaderMONOSEL.RaiseSliderEvent += m_cMasterGrpCntrl.Handle.OnFaderSliderPressEvent;
-            FaderMONOSEL.RaiseSliderDragEvent += m_cMasterGrpCntrl.Handle.OnFaderSliderDragEvent;
+            FaderChannelMono.RaiseSliderEvent += m_cMasterGrpCntrl.Handle.OnFaderSliderPressEvent;
+            FaderChannelMono.RaiseSliderDragEvent += m_cMasterGrpCntrl.Handle.OnFaderSliderDragEvent;
             LRChannelONSwitch.RaiseOnMouseButtonEvnt += m_cMasterGrpCntrl.Handle.OnMouseBtnEvent;
             LRChannelSELSwitch.RaiseOnMouseButtonEvnt += m_cMasterGrpCntrl.Handle.OnMouseBtnEvent;
             MONOChannelONSwitch.RaiseOnMouseButtonEvnt += m_cMasterGrpCntrl.Handle.OnMouseBtnEvent;
@@ -1725,11 +1725,11 @@ namespace VirtualExpression.ViewModels
         }
 
         /// <summary>
-        /// to get the FaderMONOSEL
+        /// to get the FaderChannelMono
         /// </summary>
-        public CVirtualFaderViewModel FaderMONOSEL
+        public CVirtualFaderViewModel FaderChannelMono
         {
-            get { return m_cMasterGrpCntrl.FaderMONOSEL; }
+            get { return m_cMasterGrpCntrl.FaderChannelMono; }
         }
 
         /// <summary>

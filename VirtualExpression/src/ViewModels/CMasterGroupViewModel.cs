@@ -52,7 +52,7 @@ namespace VirtualExpression.ViewModels
             m_cLRFader = new CVirtualFaderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_LR, ControlColorProperty.m_stfad_style,
                 ControlColorProperty.m_dbfad_OFF, ControlColorProperty.m_dseGlo_OFF, ControlColorProperty.m_imgFaderCap);
 
-            // create an instance of fader channel MONO SEL
+            // create an instance of fader channel MONO
             m_cMONOFader = new CVirtualFaderViewModel((int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_MONO, ControlColorProperty.m_stfad_style,
                 ControlColorProperty.m_dbfad_OFF, ControlColorProperty.m_dseGlo_OFF, ControlColorProperty.m_imgFaderCap);
 
@@ -301,7 +301,7 @@ namespace VirtualExpression.ViewModels
         {
             get { return m_cLRFader; }
         }
-        public CVirtualFaderViewModel FaderMONOSEL
+        public CVirtualFaderViewModel FaderChannelMono
         {
             get { return m_cMONOFader; }
         }
