@@ -634,9 +634,7 @@ namespace VirtualExpression.ViewModels
         /// <returns>Brush value for particular LED(SOLO,SIP,PFL) status</returns>
         private SolidColorBrush GetDisplayLed(int nResponseID)
         {
-            SolidColorBrush scbLedStatus = ControlColorProperty.m_scbColor_OFF;
-            scbLedStatus = m_cSoloIndicatorsViewModel.GetLedStatus(nResponseID);
-            return scbLedStatus;
+            return m_cSoloIndicatorsViewModel.GetLedStatus(nResponseID);
         }
 
         /// <summary>
