@@ -798,21 +798,21 @@ namespace VirtualExpression.ViewModels
         public bool VerifyEncoderSegment(int nControlID, bool bLEDStatus, int nEncoderSegment)
         {
             bool bResult = false;
-            bool bTemp = false;
+            bool bSegmentLit = false;
             // An ID outside both encoder ranges returns false, whatever LED state is expected.
             if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_IN_GAIN <= nControlID
                 && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_PAN >= nControlID)
             {
-                bTemp = m_cFatSectControls.GetEncoderSegment(nControlID, nEncoderSegment);
+                bSegmentLit = m_cFatSectControls.GetEncoderSegment(nControlID, nEncoderSegment);
                 // The result is true when the segment's lit state equals bLEDStatus. An unlit
                 // segment therefore verifies when false is expected.
-                bResult = (bTemp == bLEDStatus);
+                bResult = (bSegmentLit == bLEDStatus);
             }
             else if ((int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_01 <= nControlID
                 && (int)nsVirtualApiExpression.EExpressionControlID.E_EXPRESSION_CONTROL_ID_ENCODER_30 >= nControlID)
             {
-                bTemp = m_cFaderSection.GetEncoderSegment(nControlID, nEncoderSegment);
-                bResult = (bTemp == bLEDStatus);
+                bSegmentLit = m_cFaderSection.GetEncoderSegment(nControlID, nEncoderSegment);
+                bResult = (bSegmentLit == bLEDStatus);
             }
             return bResult;
         }
