@@ -370,8 +370,8 @@ namespace VirtualExpression.ViewModels
 				// Movement is sent as repeated single steps. A SendCount of 3 with Delta -1 sends
 				// three events of -1, not one of -3; a count of zero or less sends nothing. The
 				// touch knob uses AdjusterKnobDelta but keeps its own tag here.
-				int moveUp = RotaryAdjuster.SendCount;
-				for (int Index = 0; Index < moveUp; Index++)
+				int nSendCount = RotaryAdjuster.SendCount;
+				for (int Index = 0; Index < nSendCount; Index++)
 				{
 					vSendHardwareEvent(RotaryAdjuster.RotaryAdjusterTag, RotaryAdjuster.IsTouchScreenAdjuster ? RotaryAdjuster.AdjusterKnobDelta : RotaryAdjuster.Delta);
 				}
