@@ -62,7 +62,7 @@ namespace VirtualExpression.ViewModels
 			{
 			try
 				{
-				// This loop assumes FaderA through GeqHi are contiguous in the enum, and each
+				// This loop assumes E_FADER_LAYER_IN_A through E_FADER_LAYER_GEQ_HI are contiguous in the enum, and each
 				// value in that range needs a dictionary entry.
 				for (int nIndex = (int)EFaderSwitchIndex.E_FADER_LAYER_IN_A; nIndex <= (int)EFaderSwitchIndex.E_FADER_LAYER_GEQ_HI; nIndex++)
 					{

@@ -75,7 +75,7 @@ namespace VirtualExpression.ViewModels
             m_FatChannelSwitch = new Dictionary<EFatSectSwitchIndex, CButtonViewModel>();
 
             // Switches are found later only by ButtonTag, with the first match taken, so each
-            // switch's tag must stay distinct. Every EFatSectSwitchIndex value up to OutMono needs
+            // switch's tag must stay distinct. Every EFatSectSwitchIndex value up to E_FAT_SWITCH_OUT_MONO needs
             // an entry here.
             m_FatChannelSwitch[EFatSectSwitchIndex.E_FAT_SWITCH_IN_48V] = new CButtonViewModel(eButtonColor.E_COL_GREEN,
                                                                                   eButtonColor.E_COL_NONE,
@@ -143,8 +143,8 @@ namespace VirtualExpression.ViewModels
             try
             {
 
-                // The loop casts 0..OutMono to EFatSectSwitchIndex, so the enum must be contiguous
-                // from 0 with OutMono last, and every value must be added in vInitializeSwitches.
+                // The loop casts 0..E_FAT_SWITCH_OUT_MONO to EFatSectSwitchIndex, so the enum must be contiguous
+                // from 0 with E_FAT_SWITCH_OUT_MONO last, and every value must be added in vInitializeSwitches.
                 // A missing key throws KeyNotFoundException, which the catch below reports instead
                 // of passing it to the caller.
                 for (int nLoop = 0; nLoop <= (int)EFatSectSwitchIndex.E_FAT_SWITCH_OUT_MONO; nLoop++)
@@ -173,7 +173,7 @@ namespace VirtualExpression.ViewModels
         {
             try
             {
-                // The same contiguity rule applies here over EFatSectEncoder up to OutPan. The
+                // The same contiguity rule applies here over EFatSectEncoder up to E_FAT_PAN_ENCODER. The
                 // first encoder whose tag matches takes the data, and an unmatched ID is ignored.
                 for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.E_FAT_PAN_ENCODER; nLoop++)
                 {
@@ -193,7 +193,7 @@ namespace VirtualExpression.ViewModels
         public Boolean GetEncoderSegment(int nControlID, int nEncoderSegment)
         {
             bool bEncoderSegment = false;
-            // This casts 0..OutPan to EFatSectEncoder, so the enum must run from 0 with no gaps
+            // This casts 0..E_FAT_PAN_ENCODER to EFatSectEncoder, so the enum must run from 0 with no gaps
             // and every value must be added in vInitializeEncoder. Otherwise the lookup throws. An
             // unknown control ID leaves the result false.
             for (int nLoop = 0; nLoop <= (int)EFatSectEncoder.E_FAT_PAN_ENCODER; nLoop++)
