@@ -69,7 +69,7 @@ namespace VirtualExpression.ViewModels
 					EFaderSwitchIndex eFaderSwitchIndex = (EFaderSwitchIndex)nIndex;
 					// Only the first button with a matching tag is updated, and an ID that matches
 					// no button is ignored.
-					if (nControlID == m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag)
+					if (nControlID == m_FaderLayerSwitch[eFaderSwitchIndex].ButtonTag)
 						{
 						m_FaderLayerSwitch[eFaderSwitchIndex].vUpdateElement(nColorIndex);
 						break;

@@ -154,7 +154,7 @@ namespace VirtualExpression.ViewModels
                     // Tags are scanned in enum order and the first match wins, so each ButtonTag
                     // must be distinct. An ID that belongs to no switch changes nothing and
                     // reports nothing.
-                    if (nControlID == m_FatChannelSwitch[(EFatSectSwitchIndex)nLoop].ButtonTag)
+                    if (nControlID == m_FatChannelSwitch[eSwitchIndex].ButtonTag)
                     {
                         m_FatChannelSwitch[eSwitchIndex].vUpdateElement(nColorIndex);
                         break;
