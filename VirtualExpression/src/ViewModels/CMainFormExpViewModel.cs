@@ -402,48 +402,48 @@ namespace VirtualExpression.ViewModels
         public void vUpdateExpressionFormElement(int nData, int nIndex)
         {
             // Identify the ControlID and the Control Type of the control
-            nsVirtualApiExpression.EExpressionResponseID nControlResponseId = (nsVirtualApiExpression.EExpressionResponseID)nIndex;
+            nsVirtualApiExpression.EExpressionResponseID eResponseID = (nsVirtualApiExpression.EExpressionResponseID)nIndex;
             // nIndex is a response ID sent back by the virtual console. The interop maps it to the
             // control it concerns and to that control's type, and the type picks the section that
             // mirrors it.
-            nsVirtualApiExpression.EExpressionControlID nControlID = CVirtualConsoleInterface.ExpressionInterop.GetControlId(nControlResponseId);
-            EControlType eControlType = CVirtualConsoleInterface.ExpressionInterop.GetControlType(nControlResponseId);
+            nsVirtualApiExpression.EExpressionControlID eControlID = CVirtualConsoleInterface.ExpressionInterop.GetControlId(eResponseID);
+            EControlType eControlType = CVirtualConsoleInterface.ExpressionInterop.GetControlType(eResponseID);
             // A control type with no case here is ignored and changes nothing on screen.
             switch (eControlType)
             {
                 case EControlType.E_CONTROL_TYPE_SCREEN_BTN:
                     // The touch screen gets the control ID as a plain int, not the enum.
-                    m_cTouchScreen.vUpdateTouchScreenControls((int)nControlID, nData);
+                    m_cTouchScreen.vUpdateTouchScreenControls((int)eControlID, nData);
                     break;
                 case EControlType.E_CONTROL_TYPE_BUTTON:
                     // Buttons are routed further by control ID range in vUpdateSwitch.
-                    vUpdateSwitch(nControlID, nData);
+                    vUpdateSwitch(eControlID, nData);
                     break;
                 case EControlType.E_CONTROL_TYPE_ENCODER:
-                    vUpdateEncoder(nControlID, nData);
+                    vUpdateEncoder(eControlID, nData);
                     break;
                 case EControlType.E_CONTROL_TYPE_FADER_FOLLOW_BUTTON:
-                    m_cFaderFollowControls.vUpdateFollowFaderSwitch((int)nControlID, nData);
+                    m_cFaderFollowControls.vUpdateFollowFaderSwitch((int)eControlID, nData);
                     break;
                 case EControlType.E_CONTROL_TYPE_GLOBAL_BUTTON:
-                    m_cGlobalGroupBtns.vUpdateGlobalSwitch((int)nControlID, nData);
+                    m_cGlobalGroupBtns.vUpdateGlobalSwitch((int)eControlID, nData);
                     break;
                 case EControlType.E_CONTROL_TYPE_FADER:
                     // The master group is tried first. When bUpdateFaderSlider returns false, the
                     // same control ID goes to the fader section, so each fader update reaches
                     // exactly one of the two.
-                    if (m_cMasterGrpCntrl.bUpdateFaderSlider((int)nControlID, nData) == false)
+                    if (m_cMasterGrpCntrl.bUpdateFaderSlider((int)eControlID, nData) == false)
                     {
-                        m_cFaderSection.vUpdateFaderSlider((int)nControlID, nData);
+                        m_cFaderSection.vUpdateFaderSlider((int)eControlID, nData);
                     }
                     break;
                 case EControlType.E_CONTROL_TYPE_FADER_GLOW:
-                    // This passes the response ID, not nControlID, because vUpdateFaderGlow
+                    // This passes the response ID, not eControlID, because vUpdateFaderGlow
                     // derives its control ID from the position within the glow response range.
-                    vUpdateFaderGlow((int)nControlResponseId, nData);
+                    vUpdateFaderGlow((int)eResponseID, nData);
                     break;
                 case EControlType.E_CONTROL_TYPE_LED_ONLY:
-                    m_cSoloIndicatorsViewModel.vUpdateSOLOLeds(nControlResponseId, nData);
+                    m_cSoloIndicatorsViewModel.vUpdateSOLOLeds(eResponseID, nData);
                     break;
             }
          }
