@@ -266,17 +266,17 @@ namespace VirtualExpression.ViewModels
         /// </summary>
         public DrawingBrush GetFaderGlow(int nControlID)
         {
-            DrawingBrush Knobbrush = ControlColorProperty.m_dbfad_OFF;
+            DrawingBrush dbFaderGlow = ControlColorProperty.m_dbfad_OFF;
 
             foreach (CVirtualFaderStripViewModel element in this.FaderLists)
             {
                 if (nControlID == element.ChannelFader.FaderTag)
                 {
-                    Knobbrush = element.ChannelFader.FaderBackGround;
+                    dbFaderGlow = element.ChannelFader.FaderBackGround;
                     break;
                 }
             }
-            return Knobbrush;
+            return dbFaderGlow;
         }
 
         public int GetFaderValue(int nControlID)
