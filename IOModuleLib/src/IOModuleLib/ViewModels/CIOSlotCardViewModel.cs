@@ -281,7 +281,7 @@ namespace IOModuleLib.ViewModels
 
             IsCardInstalled = EMMACardItem.IsInstalled;
 
-            vAddExpansionSlotContextMenuItem(i++, ConvTypeToStr(m_nSlotIndex, EEmmaExpansionCardType.E_NO_EXPANSION_CARD), "Remove card", IsCardInstalled);
+            vAddExpansionSlotContextMenuItem(i++, ConvTypeToStr(m_nSlotIndex, EEmmaExpansionCardType.E_NO_EXPANSION_CARD), CIOModuleCommonData.m_str_MENU_REMOVE_CARD, IsCardInstalled);
             vAddExpansionSlotContextMenuItem(i++, ConvTypeToStr(m_nSlotIndex, EEmmaExpansionCardType.E_MADI_EXPANSION_CARD), "Add MADI IN/OUT Card", !IsCardInstalled);
             vAddExpansionSlotContextMenuItem(i++, ConvTypeToStr(m_nSlotIndex, EEmmaExpansionCardType.E_AES4_EBU_EXPANSION_CARD), "Add 4 CH AES Card", !IsCardInstalled);
             vAddExpansionSlotContextMenuItem(i++, ConvTypeToStr(m_nSlotIndex, EEmmaExpansionCardType.E_AES8_EBU_EXPANSION_CARD), "Add 8 CH AES/EBU XLR Card", !IsCardInstalled);
@@ -1133,7 +1133,7 @@ namespace IOModuleLib.ViewModels
         {
             get
             {
-                return "Empty Expansion Card Slot " + (m_nSlotIndex + 1).ToString();
+                return CIOModuleCommonData.m_strDefaultSlotDescription + (m_nSlotIndex + 1).ToString();
             }
         }
         #endregion

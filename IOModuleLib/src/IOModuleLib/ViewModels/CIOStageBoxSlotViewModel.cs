@@ -89,7 +89,7 @@ namespace IOModuleLib.ViewModels {
 
             const int nREMOVE_CARD_MENU_ID = 0;
             //Remove Card
-            StageBoxMenu.Add(vAddStageBoxSlotRemoveCardContextMenu(nREMOVE_CARD_MENU_ID, "Remove card", bInstalled));
+            StageBoxMenu.Add(vAddStageBoxSlotRemoveCardContextMenu(nREMOVE_CARD_MENU_ID, CIOModuleCommonData.m_str_MENU_REMOVE_CARD, bInstalled));
 
             //Add card
             var cardType210 = new MenuItem();
