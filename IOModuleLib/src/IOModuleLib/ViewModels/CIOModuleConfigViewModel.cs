@@ -1063,21 +1063,21 @@ namespace IOModuleLib.ViewModels
         private void vInitSlot0()
         {
             ConnPolyLines[0, 0] =
-                m_IOModuleConfigView.PART_line0_0 as Polyline;
+                m_IOModuleConfigView.PART_line0_0;
             ConnPolyLines[1, 0] =
-                m_IOModuleConfigView.PART_line1_0 as Polyline;
+                m_IOModuleConfigView.PART_line1_0;
             ConnPolyLines[2, 0] =
-                m_IOModuleConfigView.PART_line2_0 as Polyline;
+                m_IOModuleConfigView.PART_line2_0;
             ConnPolyLines[3, 0] =
-                m_IOModuleConfigView.PART_line3_0 as Polyline;
+                m_IOModuleConfigView.PART_line3_0;
             ConnPolyLines[4, 0] =
-                m_IOModuleConfigView.PART_line4_0 as Polyline;
+                m_IOModuleConfigView.PART_line4_0;
             ConnPolyLines[5, 0] =
-                m_IOModuleConfigView.PART_line5_0 as Polyline;
+                m_IOModuleConfigView.PART_line5_0;
             ConnPolyLines[6, 0] =
-                m_IOModuleConfigView.PART_line6_0 as Polyline;
+                m_IOModuleConfigView.PART_line6_0;
             ConnPolyLines[7, 0] =
-                m_IOModuleConfigView.PART_line7_0 as Polyline;
+                m_IOModuleConfigView.PART_line7_0;
         }
 
         private void vInitSlot1()
@@ -1085,21 +1085,21 @@ namespace IOModuleLib.ViewModels
             if( 1 < m_nCardSlots )
             {
                 ConnPolyLines[0, 1] =
-                    m_IOModuleConfigView.PART_line0_1 as Polyline;
+                    m_IOModuleConfigView.PART_line0_1;
                 ConnPolyLines[1, 1] =
-                    m_IOModuleConfigView.PART_line1_1 as Polyline;
+                    m_IOModuleConfigView.PART_line1_1;
                 ConnPolyLines[2, 1] =
-                    m_IOModuleConfigView.PART_line2_1 as Polyline;
+                    m_IOModuleConfigView.PART_line2_1;
                 ConnPolyLines[3, 1] =
-                    m_IOModuleConfigView.PART_line3_1 as Polyline;
+                    m_IOModuleConfigView.PART_line3_1;
                 ConnPolyLines[4, 1] =
-                    m_IOModuleConfigView.PART_line4_1 as Polyline;
+                    m_IOModuleConfigView.PART_line4_1;
                 ConnPolyLines[5, 1] =
-                    m_IOModuleConfigView.PART_line5_1 as Polyline;
+                    m_IOModuleConfigView.PART_line5_1;
                 ConnPolyLines[6, 1] =
-                    m_IOModuleConfigView.PART_line6_1 as Polyline;
+                    m_IOModuleConfigView.PART_line6_1;
                 ConnPolyLines[7, 1] =
-                    m_IOModuleConfigView.PART_line7_1 as Polyline;
+                    m_IOModuleConfigView.PART_line7_1;
             }
         }
 
@@ -1108,21 +1108,21 @@ namespace IOModuleLib.ViewModels
             if( 2 < m_nCardSlots )
             {
                 ConnPolyLines[0, 2] =
-                    m_IOModuleConfigView.PART_line0_2 as Polyline;
+                    m_IOModuleConfigView.PART_line0_2;
                 ConnPolyLines[1, 2] =
-                    m_IOModuleConfigView.PART_line1_2 as Polyline;
+                    m_IOModuleConfigView.PART_line1_2;
                 ConnPolyLines[2, 2] =
-                    m_IOModuleConfigView.PART_line2_2 as Polyline;
+                    m_IOModuleConfigView.PART_line2_2;
                 ConnPolyLines[3, 2] =
-                    m_IOModuleConfigView.PART_line3_2 as Polyline;
+                    m_IOModuleConfigView.PART_line3_2;
                 ConnPolyLines[4, 2] =
-                    m_IOModuleConfigView.PART_line4_2 as Polyline;
+                    m_IOModuleConfigView.PART_line4_2;
                 ConnPolyLines[5, 2] =
-                    m_IOModuleConfigView.PART_line5_2 as Polyline;
+                    m_IOModuleConfigView.PART_line5_2;
                 ConnPolyLines[6, 2] =
-                    m_IOModuleConfigView.PART_line6_2 as Polyline;
+                    m_IOModuleConfigView.PART_line6_2;
                 ConnPolyLines[7, 2] =
-                    m_IOModuleConfigView.PART_line7_2 as Polyline;
+                    m_IOModuleConfigView.PART_line7_2;
             }
         }
 
@@ -1131,21 +1131,21 @@ namespace IOModuleLib.ViewModels
             if( 3 < m_nCardSlots )
             {
                 ConnPolyLines[0, 3] =
-                    m_IOModuleConfigView.PART_line0_3 as Polyline;
+                    m_IOModuleConfigView.PART_line0_3;
                 ConnPolyLines[1, 3] =
-                    m_IOModuleConfigView.PART_line1_3 as Polyline;
+                    m_IOModuleConfigView.PART_line1_3;
                 ConnPolyLines[2, 3] =
-                    m_IOModuleConfigView.PART_line2_3 as Polyline;
+                    m_IOModuleConfigView.PART_line2_3;
                 ConnPolyLines[3, 3] =
-                    m_IOModuleConfigView.PART_line3_3 as Polyline;
+                    m_IOModuleConfigView.PART_line3_3;
                 ConnPolyLines[4, 3] =
-                    m_IOModuleConfigView.PART_line4_3 as Polyline;
+                    m_IOModuleConfigView.PART_line4_3;
                 ConnPolyLines[5, 3] =
-                    m_IOModuleConfigView.PART_line5_3 as Polyline;
+                    m_IOModuleConfigView.PART_line5_3;
                 ConnPolyLines[6, 3] =
-                    m_IOModuleConfigView.PART_line6_3 as Polyline;
+                    m_IOModuleConfigView.PART_line6_3;
                 ConnPolyLines[7, 3] =
-                    m_IOModuleConfigView.PART_line7_3 as Polyline;
+                    m_IOModuleConfigView.PART_line7_3;
             }
         }
 
