@@ -10,6 +10,7 @@ namespace IOModuleLib.ViewModels
 
     using Caliburn.Micro;
 
+    using IOModuleLib.Common;
     using IOModuleLib.Events;
     using IOModuleLib.Views;
     using nsIOModuleDatabase;
@@ -940,24 +941,24 @@ namespace IOModuleLib.ViewModels
 
         private void vInitializeCardDescription()
         {
-            m_strDefCardDesc4ChAES = "4 CH AES/EBU XLR Card";
-            m_strDefCardDesc8ChAES = "8 CH AES/EBU XLR Card";
-            m_strDefCardDescAVIOM = "AVIOM OUT Card";
-            m_strDefCardDescCOBRANET = "COBRANET IN/OUT Card";
-            m_strDefCardDescMADI = "MADI IN/OUT Card";
-            m_strDefCardDescMULTI = "MULTI DIGITAL IN/OUT CARD";
-            m_strDefCardDescBLUX = "BLU LINK Card";
-            m_strDefCardDescDANTE = "DANTE Card";
-            m_strDefCardDescMADIUSB = "MADI/USB Combo Card";
-            m_strDefCardName4ChAES = "4 CH AES Card";
-            m_strDefCardName8ChAES = "8 CH AES Card";
-            m_strDefCardNameAVIOM = "AVIOM Card";
-            m_strDefCardNameCOBRANET = "COBRANET Card";
-            m_strDefCardNameMADI = "MADI Card";
-            m_strDefCardNameMULTI = "MULTI DIGITAL IN/OUT CARD";
-            m_strDefCardNameBLUX = "BLU LINK Card";
-            m_strDefCardNameDANTE = "DANTE Card";
-            m_strDefCardNameMADIUSB = "MADI/USB Combo Card";
+            m_strDefCardDesc4ChAES = CIOModuleCommonData.m_strDEF_CARD_DESC_4CHAES;
+            m_strDefCardDesc8ChAES = CIOModuleCommonData.m_strDEF_CARD_DESC_8CHAES;
+            m_strDefCardDescAVIOM = CIOModuleCommonData.m_strDEF_CARD_DESC_AVIOM;
+            m_strDefCardDescCOBRANET = CIOModuleCommonData.m_strDEF_CARD_DESC_COBRANET;
+            m_strDefCardDescMADI = CIOModuleCommonData.m_strDEF_CARD_DESC_MADI;
+            m_strDefCardDescMULTI = CIOModuleCommonData.m_strDEF_CARD_DESC_MULTI;
+            m_strDefCardDescBLUX = CIOModuleCommonData.m_strDEF_CARD_DESC_BLUX;
+            m_strDefCardDescDANTE = CIOModuleCommonData.m_strDEF_CARD_DESC_DANTE;
+            m_strDefCardDescMADIUSB = CIOModuleCommonData.m_strDEF_CARD_DESC_MADI_USB;
+            m_strDefCardName4ChAES = CIOModuleCommonData.m_strDEF_CARD_NAME_4CHAES;
+            m_strDefCardName8ChAES = CIOModuleCommonData.m_strDEF_CARD_NAME_8CHAES;
+            m_strDefCardNameAVIOM = CIOModuleCommonData.m_strDEF_CARD_NAME_AVIOM;
+            m_strDefCardNameCOBRANET = CIOModuleCommonData.m_strDEF_CARD_NAME_COBRANET;
+            m_strDefCardNameMADI = CIOModuleCommonData.m_strDEF_CARD_NAME_MADI;
+            m_strDefCardNameMULTI = CIOModuleCommonData.m_strDEF_CARD_NAME_MULTI;
+            m_strDefCardNameBLUX = CIOModuleCommonData.m_strDEF_CARD_NAME_BLUX;
+            m_strDefCardNameDANTE = CIOModuleCommonData.m_strDEF_CARD_NAME_DANTE;
+            m_strDefCardNameMADIUSB = CIOModuleCommonData.m_strDEF_CARD_NAME_MADI_USB;
         }
 
 
