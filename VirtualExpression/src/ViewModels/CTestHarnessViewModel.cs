@@ -120,9 +120,9 @@ namespace VirtualExpression.ViewModels
             if (CheckWidgetBounds(nControlID, EWidgetBounds.E_SWITCH_BOUNDS) == true)
             {
                 vSendHardwareEvent(nControlID, 1);
-                System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(CCommonTHDelayData.nCLICK_HARNESS_DELAY);
                 vSendHardwareEvent(nControlID, 0);
-                System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(CCommonTHDelayData.nTEST_HARNESS_DELAY);
                 ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_PASSED;
             }
             else
@@ -144,7 +144,7 @@ namespace VirtualExpression.ViewModels
             if (CheckWidgetBounds(nControlID, EWidgetBounds.E_SWITCH_BOUNDS) == true)
             {
                 vSendHardwareEvent(nControlID, nClickState);
-                System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(CCommonTHDelayData.nTEST_HARNESS_DELAY);
                 ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_PASSED;
             }
             else
@@ -167,7 +167,7 @@ namespace VirtualExpression.ViewModels
                 nRotateData = ExecuteEventArgs.Value;
 
                 vSendHardwareEvent(nControlID, nRotateData);
-                System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(CCommonTHDelayData.nTEST_HARNESS_DELAY);
                 ((CTestCaseStatement)sender).TestStatus = ETestCaseStatus.E_TEST_CASE_PASSED;
             }
             else
@@ -192,7 +192,7 @@ namespace VirtualExpression.ViewModels
             {
                 nRotateData = nFaderOffSet + ExecuteEventArgs.Value;
                 vSendHardwareEvent(nControlID, nRotateData);
-                System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(CCommonTHDelayData.nTEST_HARNESS_DELAY);
                 // Fader IDs 61 to 92 are moved to 247 to 278 for the position check. For example
                 // fader 61 gives 247 and fader 70 gives 256.
                 nRotateData = (int)EExpressionResponseID.E_EXPRESSION_RESPONSE_FADER_01 + (nControlID - (int)EExpressionControlID.E_EXPRESSION_CONTROL_ID_FADER_01);
